@@ -1,0 +1,25 @@
+using System;
+
+namespace com.lornetro.wsvc {
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	public class runCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+		
+		private object[] results;
+		
+		internal runCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+				base(exception, cancelled, userState) {
+			this.results = results;
+		}
+		
+		/// <remarks/>
+		public CObdelixResultXml Result {
+			get {
+				this.RaiseExceptionIfNecessary();
+				return ((CObdelixResultXml)(this.results[0]));
+			}
+		}
+	}
+}

@@ -1,0 +1,125 @@
+using System;  // exception
+
+using com.lornetro.wsvc; // CActivityViewer, CServiceObdelixCallContext
+//------------------------------------------------------------------
+// in C# "stub" is a not a namespace
+namespace WAWSVCSERVER_TESTER_AXIS
+{
+	/// <summary>
+	/// Wraps the OAUS object service for the read, save, modify, delete, action and description
+	/// calls. Key based calls send one key named "1".
+	/// </summary>
+	public class CStubObjectOaus
+	{
+		private bool pActivityViewerOn;
+		private CActivityViewer pActivityViewer;
+
+		private CServiceObdelixObject pServiceObdelixObject;
+
+		//------------------------------------------------------------------
+		public CStubObjectOaus(CActivityViewer aActivityViewer, string aUrl,
+				                CServiceObdelixCallContext aCtx)
+		{ 
+			pActivityViewerOn = aActivityViewer != null && aActivityViewer.isTraceOn();
+			pActivityViewer    = aActivityViewer;
+			//
+			string urlAc = aUrl + CServiceObdelixObject.URL_SUBPATH;
+			pServiceObdelixObject = new CServiceObdelixObject(aActivityViewer, "OAUS", urlAc, aCtx);
+			if (pActivityViewerOn) pActivityViewer.traceWrite("new CStubObjectOaus ok "+urlAc);
+		}
+
+		//------------------------------------------------------------------
+		public CServiceObdelixResult deleteUser(string aUserId)
+		{
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("deleteUser");
+
+			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
+			acKeys.set(0, "1", aUserId);
+			CServiceObdelixResult result = pServiceObdelixObject.execDelete(acKeys);
+
+			if (pActivityViewerOn) pActivityViewer.traceEndStep();
+			return result;
+		}
+
+		//------------------------------------------------------------------
+		public CServiceObdelixResult actionTestOnUserWithData(string aDataXml)
+		{
+			// This step is traced under the name "modifyUser", not actionTestOnUserWithData.
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("modifyUser");
+
+			// "£" is the action code sent to the server, here with XML data instead of keys.
+			CServiceObdelixResult result = pServiceObdelixObject.execActionObject("£", aDataXml);
+
+			if (pActivityViewerOn) pActivityViewer.traceEndStep();
+			return result;
+		}
+
+		//------------------------------------------------------------------
+		public CServiceObdelixResult actionTestOnUser(string aUserId)
+		{
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("actionTestOnUser");
+
+			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
+			acKeys.set(0, "1", aUserId);
+			// Same action code as the data variant, but identified by the user key.
+			CServiceObdelixResult result = pServiceObdelixObject.execActionObject("£", acKeys);
+
+			if (pActivityViewerOn) pActivityViewer.traceEndStep();
+			return result;
+		}
+
+		//------------------------------------------------------------------
+		public CServiceObdelixResult modifyUser(string aUserId, string aDataXml)
+		{
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("modifyUser");
+
+			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
+			acKeys.set(0, "1", aUserId);
+			CServiceObdelixResult result = pServiceObdelixObject.execModify(acKeys, aDataXml);
+
+			if (pActivityViewerOn) pActivityViewer.traceEndStep();
+			return result;
+		}
+
+		//------------------------------------------------------------------
+		public CServiceObdelixResult readUser(string aUserId)
+		{
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("readUser");
+
+			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
+			acKeys.set(0, "1", aUserId);
+			CServiceObdelixResult result = pServiceObdelixObject.execRead(acKeys);
+
+			if (pActivityViewerOn) pActivityViewer.traceEndStep();
+			return result;
+		}
+
+		//------------------------------------------------------------------
+		public CServiceObdelixResult saveUser(string aDataXml)
+		{
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("saveUser");
+
+			CServiceObdelixResult result = pServiceObdelixObject.execSave(aDataXml);
+
+			if (pActivityViewerOn) pActivityViewer.traceEndStep();
+			return result;
+		}
+		//------------------------------------------------------------------
+		public CServiceObdelixResult getDescription()
+		{
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("getDescription");
+
+			CServiceObdelixResult result = pServiceObdelixObject.execGetDescription();
+
+			if (pActivityViewerOn) pActivityViewer.traceEndStep();
+			return result;
+		}
+
+	//--------------------------------------------------------
+	//--------------------------------------------------------
+	//--------------------------------------------------------
+	//--------------------------------------------------------
+	}
+//--------------------------------------------------------
+}
+//--------------------------------------------------------

@@ -1,0 +1,26 @@
+namespace com.lornetro.wsvc.ObdelixDomStubs {
+    using System.Xml.Serialization;
+    using System.Diagnostics;
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class readCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal readCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public com.lornetro.wsvc.ObdelixDomStubs.CObdelixResultDom Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((com.lornetro.wsvc.ObdelixDomStubs.CObdelixResultDom)(this.results[0]));
+            }
+        }
+    }
+}

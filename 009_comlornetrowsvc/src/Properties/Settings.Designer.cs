@@ -1,0 +1,25 @@
+namespace com.lornetro.wsvc.Properties
+{
+	[global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
+	internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+		
+		private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+		
+		public static Settings Default {
+			get {
+				return defaultInstance;
+			}
+		}
+		
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("http://wsserver.example:1898/adxwsvc/services/CObdelixWebServiceDomCC")]
+		[global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+		public string RalsaLia_ObdelixDomStubs_CObdelixWebServiceDomCCService {
+			get {
+				return ((string)(this["RalsaLia_ObdelixDomStubs_CObdelixWebServiceDomCCService"]));
+			}
+		}
+	}
+}

@@ -1,0 +1,80 @@
+namespace com.lornetro.tracecli {
+    using java.lang;
+    using System;
+
+    
+public class CTraceClock {
+    // Returns SSmmmxxx with x the microsecond format
+    public virtual System.String getSSmmmxxx()
+    {
+        // Microseconds here are milliseconds times 1000, so the last three digits are always 000.
+        System.String time = ((System.Object)getMicroseconds()).ToString();
+        System.Int32 iLen = com.ms.vjsharp.lang.StringImpl.length(time);
+        // Values under seven digits are returned unformatted.
+        if(iLen < 7) {
+            return time;
+        }
+        java.lang.StringBuffer sb = new java.lang.StringBuffer(32);
+        // Seconds part, e.g. 12345678000 gives seconds "12345"; padNumInSB keeps only its first
+        // two characters, "12".
+        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(0)), ((System.Int32)(iLen - 6))), ((System.Int32)(2)));
+        sb.append('"');
+        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(iLen - 6)), ((System.Int32)(iLen - 3))), ((System.Int32)(3)));
+        sb.append('.');
+        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(iLen - 3))), ((System.Int32)(3)));
+        return sb.ToString();
+    }
+    private static java.lang.StringBuffer padNumInSB(java.lang.StringBuffer aSB, System.Int32 aValue, System.Int32 aLen) {
+        return padNumInSB(aSB, ((System.Object)aValue).ToString(), aLen);
+    }
+    /// <summary>
+    /// Shorter values are left-padded with zeros; longer ones keep their leading aLen characters,
+    /// not the trailing ones.
+    /// </summary>
+    private static java.lang.StringBuffer padNumInSB(java.lang.StringBuffer aSB, System.String aValue, System.Int32 aLen) {
+        System.Int32 lActual = com.ms.vjsharp.lang.StringImpl.length(aValue);
+        if(lActual < aLen) {
+            System.Int32 t = aLen - lActual;
+            {
+                for(System.Int32 i = 0, _n1 = t; i<_n1; i++) {
+                    aSB.append('0');
+                }
+            }
+            aSB.append(aValue);
+        }
+        else if(lActual > aLen) {
+            {
+                for(System.Int32 i = 0, _n2 = aLen; i<_n2; i++) {
+                    aSB.append(com.ms.vjsharp.lang.StringImpl.charAt(aValue, ((System.Int32)(i))));
+                }
+            }
+        }
+        else {
+            aSB.append(aValue);
+        }
+        return aSB;
+    }
+    // Returns the time in microseconds
+    public virtual System.Int64 getMicroseconds() {
+        return java.lang.System.currentTimeMillis() * 1000;
+    }
+    public CTraceClock() {
+    }
+    [com.ms.vjsharp.cor.JavaFlagsAttribute(4227073)]
+public override System.String ToString() {
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+    }
+    [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+	[com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
+public virtual System.Object MemberwiseClone() {
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
+        return base.MemberwiseClone();
+    }
+    public const System.Char CHAR_ZERO = '0';
+
+    /// <summary>
+    /// Not read anywhere in this class.
+    /// </summary>
+    private System.Int64 m_lTicksPerSecond;
+} // CTraceClock
+} // com.lornetro.tracecli
