@@ -77,7 +77,41 @@ namespace com.lornetro.tracecli {
             this.open();
             if (this.isOpened()) {
                 this.pTimeAdjuster = new CTraceCliTimeAdjust(this);
+                this.pTimeAdjuster.start();
             }
+        }
+        
+        /// <summary>
+        /// Offset computed by the time adjuster, added to the time of every line from now on.
+        /// </summary>
+        [JavaFlags(0)]
+        public virtual void setAdjustTime(long aAdjustTime) {
+            this.pAdjustTime = aAdjustTime;
+        }
+        
+        /// <summary>
+        /// Reading thread: hands each line of the server to doDispatch while getContinue holds (a
+        /// read timeout just loops), then closes the connection.
+        /// </summary>
+        public override void run() {
+            try {
+                while (this.getContinue()) {
+                    try {
+                        string line = this.pBufferedReader.readLine();
+                        if ((line == null)) {
+                            break;
+                        }
+                        this.doDispatch(line);
+                    }
+                    catch (java.io.InterruptedIOException e) {
+                    }
+                }
+            }
+            catch (java.io.IOException e) {
+                java.io.IOException ex = e;
+                this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".run: erreur:").append(ex).ToString());
+            }
+            this.close();
         }
         
         /// <summary>
@@ -248,6 +282,7 @@ namespace com.lornetro.tracecli {
         /// prefixes.
         /// </summary>
         [JavaFlags(0)]
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public virtual void writeMess(int aCanalId, int aLevel, char aVerbe, System.Object aObject, CTraceBuffer aLine) {
             CTraceCliConn _this = this;
             if (this.isOpened()) {

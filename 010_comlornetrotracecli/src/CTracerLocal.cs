@@ -1,6 +1,5 @@
 namespace com.lornetro.tracecli {
     using java.io;
-    using java.lang;
     using java.util;
     using System;
 

@@ -1,5 +1,4 @@
 namespace com.lornetro.tracecli {
-    using java.lang;
     using System;
 
     

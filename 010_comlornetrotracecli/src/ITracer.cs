@@ -1,5 +1,4 @@
 namespace com.lornetro.tracecli {
-    using java.lang;
     
 [com.ms.vjsharp.cor.JavaInterfaceAttribute()]
 public interface ITracer {

@@ -47,7 +47,7 @@ public class CTraceBuffers : Stack
     /// Dépile l'objet CTraceBuffer ; le créé s'il n'y en a pas
     /// </summary>
     /// <returns>Le CTraceBuffer</returns>
-    public override CTraceBuffer popTraceBuffer()
+    public virtual CTraceBuffer popTraceBuffer()
     {
         // An empty pool never fails: a fresh 1024-char buffer is returned instead, and it joins
         // the pool only when the caller pushes it back, so the pool can grow past four.
@@ -83,7 +83,7 @@ public class CTraceBuffers : Stack
     /// Empile l'objet CTraceBuffer ; le referme
     /// </summary>
     /// <param name="aTraceBuffer">Le CTraceBuffer à refermer pour recyclage</param>
-    public override void pushTraceBuffer(CTraceBuffer aTraceBuffer)
+    public virtual void pushTraceBuffer(CTraceBuffer aTraceBuffer)
     {
         int wOldLength;
         wOldLength = aTraceBuffer.length();

@@ -1136,7 +1136,7 @@ public virtual bool traceModuleFilter(string aModuleName)
 	Boolean wObj = (Boolean) pModuleFilters.get(aModuleName);
 	// A module absent from the table is not filtered; only an explicit true withholds it, and the
 	// result is then false.
-	return ((wObj == (Boolean) null) || (wObj.booleanValue() == true));
+	return ((wObj == (Boolean) null) || (wObj.booleanValue() == false));
 }
 
 /// <summary>

@@ -53,7 +53,44 @@ namespace com.lornetro.tracecli
 			open();
 			// The time adjuster is created only when the socket opened. Otherwise pAdjustTime
 			// stays 0.
-			if(isOpened()) pTimeAdjuster = new CTraceCliTimeAdjust(this);
+			if(isOpened()) { pTimeAdjuster = new CTraceCliTimeAdjust(this); pTimeAdjuster.start(); }
+		}
+
+		/// <summary>
+		/// Offset computed by the time adjuster, added to the time of every frame from now on.
+		/// </summary>
+		[JavaFlags(0)]
+		public virtual void setAdjustTime(long aAdjustTime)
+		{
+			pAdjustTime = aAdjustTime;
+		}
+
+		/// <summary>
+		/// Reader thread: hands each line of the server to doDispatch while getContinue() holds (a
+		/// read timeout just loops), then closes the connection.
+		/// </summary>
+		public override void run()
+		{
+			try
+			{
+				while(getContinue())
+				{
+					try
+					{
+						string lLine = pBufferedReader.readLine();
+						if(lLine == null) break;
+						doDispatch(lLine);
+					}
+					catch(java.io.InterruptedIOException)
+					{
+					}
+				}
+			}
+			catch(java.io.IOException e)
+			{
+				pTracer.trace(this,0,".run: erreur:"+e);
+			}
+			close();
 		}
 
 
@@ -214,7 +251,7 @@ namespace com.lornetro.tracecli
 				pPrefix.append(aChar);
 		}
 		
-		[JavaFlags(0)]
+		[JavaFlags(0), MethodImpl(MethodImplOptions.Synchronized)]
 		public new virtual void  writeMess(int aCanalId,int aLevel, char aVerbe, object aObject, CTraceBuffer aLine)
 		{
 			if (isOpened())
