@@ -11,7 +11,7 @@ namespace ObdelixWebServices_header_tester
 
         private CServiceObdelixObjectList pServiceObdelixObjectList = null;
 
-        public CStubListOaus(CActivityViewer aActivityViewer, string aUrl, CObdelixCallingContext aCtx)
+        public CStubListOaus(CActivityViewer aActivityViewer, string aUrl, CServiceObdelixCallContext aCtx)
         {
             // The on-flag is read once here; a viewer whose trace is switched on later stays
             // silent for this stub's lifetime.
@@ -27,11 +27,10 @@ namespace ObdelixWebServices_header_tester
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("getUsers");
             //Objectkeys = c'est le paramètre
-            CObdelixParamKeyValue[] wObdelixParamKeyValue = new CObdelixParamKeyValue[1] { new CObdelixParamKeyValue() };
+            CServiceObdelixKeys wObdelixParamKeyValue = new CServiceObdelixKeys(1);
             // The query takes its filter as a single positional key "1"; a pattern such as "A*"
             // goes here unchanged.
-            wObdelixParamKeyValue[0].key = "1";
-            wObdelixParamKeyValue[0].value = aObjectKeys;
+            wObdelixParamKeyValue.set(0, "1", aObjectKeys);
 
             // The list size caps the rows returned; the result is returned as is, with no check
             // for an error status.
@@ -45,7 +44,7 @@ namespace ObdelixWebServices_header_tester
         public CObdelixResultXml getDescription()
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("getDescription");
-            CObdelixResultXml wDesc = pServiceObdelixObjectList.getSpgmDescription();
+            CObdelixResultXml wDesc = pServiceObdelixObjectList.execGetDescription();
             if (pActivityViewerOn) pActivityViewer.traceEndStep();
             return wDesc;
         }

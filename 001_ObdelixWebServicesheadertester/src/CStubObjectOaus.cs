@@ -14,7 +14,7 @@ namespace ObdelixWebServices_header_tester
         //reçoit le url
         private CServiceObdelixObject pServiceObdelixObject = null;
 
-        public CStubObjectOaus(CActivityViewer aActivityViewer, string aUrl, CObdelixCallingContext aCtx)
+        public CStubObjectOaus(CActivityViewer aActivityViewer, string aUrl, CServiceObdelixCallContext aCtx)
         {
             pActivityViewerOn = aActivityViewer != null && aActivityViewer.isTraceOn();
             pActivityViewer = aActivityViewer; 
@@ -33,11 +33,10 @@ namespace ObdelixWebServices_header_tester
         public CObdelixResultXml deleteUser(string aUserId)
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("deleteUser");
-            CObdelixParamKeyValue[] wObdelixParamKeyValue = new CObdelixParamKeyValue[1] { new CObdelixParamKeyValue() };
+            CServiceObdelixKeys wObdelixParamKeyValue = new CServiceObdelixKeys(1);
             // Every keyed call sends the user id as the single positional key "1"; a record with a
             // composite key would need more entries.
-            wObdelixParamKeyValue[0].key = "1";
-            wObdelixParamKeyValue[0].value = aUserId;
+            wObdelixParamKeyValue.set(0, "1", aUserId);
 
             CObdelixResultXml wDeleteResult = pServiceObdelixObject.execDelete(wObdelixParamKeyValue);
             if (pActivityViewerOn) pActivityViewer.traceEndStep();
@@ -58,9 +57,8 @@ namespace ObdelixWebServices_header_tester
         public CObdelixResultXml actionTestOnUser(string aUserId)
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("actionTestOnUser");
-            CObdelixParamKeyValue[] wObdelixParamKeyValue = new CObdelixParamKeyValue[1] { new CObdelixParamKeyValue() };
-            wObdelixParamKeyValue[0].key = "1";
-            wObdelixParamKeyValue[0].value = aUserId;
+            CServiceObdelixKeys wObdelixParamKeyValue = new CServiceObdelixKeys(1);
+            wObdelixParamKeyValue.set(0, "1", aUserId);
 
             // Same action code as the data overload, but the record is identified by key only.
             CObdelixResultXml wActionResult = pServiceObdelixObject.execActionObject("£", wObdelixParamKeyValue);
@@ -73,9 +71,8 @@ namespace ObdelixWebServices_header_tester
         public CObdelixResultXml modifyUser(string aUserId, string aDataXml)
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("modifyUser");
-            CObdelixParamKeyValue[] wObdelixParamKeyValue = new CObdelixParamKeyValue[1] { new CObdelixParamKeyValue() };
-            wObdelixParamKeyValue[0].key = "1";
-            wObdelixParamKeyValue[0].value = aUserId;
+            CServiceObdelixKeys wObdelixParamKeyValue = new CServiceObdelixKeys(1);
+            wObdelixParamKeyValue.set(0, "1", aUserId);
 
             // The key selects the record and the XML carries the new field values; an empty string
             // sends no fields.
@@ -89,9 +86,8 @@ namespace ObdelixWebServices_header_tester
         public CObdelixResultXml readUser(string aUserId)
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("readUser");
-            CObdelixParamKeyValue[] wObdelixParamKeyValue = new CObdelixParamKeyValue[1] { new CObdelixParamKeyValue() };
-            wObdelixParamKeyValue[0].key = "1";
-            wObdelixParamKeyValue[0].value = aUserId;
+            CServiceObdelixKeys wObdelixParamKeyValue = new CServiceObdelixKeys(1);
+            wObdelixParamKeyValue.set(0, "1", aUserId);
 
             CObdelixResultXml wReadResult = pServiceObdelixObject.execRead(wObdelixParamKeyValue);
             if (pActivityViewerOn) pActivityViewer.traceEndStep();

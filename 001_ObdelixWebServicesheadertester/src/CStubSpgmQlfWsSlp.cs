@@ -18,7 +18,7 @@ namespace ObdelixWebServices_header_tester
                             "<PARAM><FLD NAME=\"NBSEC\" >{0}</FLD><FLD NAME=\"OK\" >-1</FLD></PARAM>";
 
     
-        public CStubSpgmQlfWsSlp(CActivityViewer aActivityViewer, string aUrl, CObdelixCallingContext aCtx)
+        public CStubSpgmQlfWsSlp(CActivityViewer aActivityViewer, string aUrl, CServiceObdelixCallContext aCtx)
         {
             pActivityViewerOn = aActivityViewer != null && aActivityViewer.isTraceOn();
             pActivityViewer = aActivityViewer;
@@ -49,7 +49,7 @@ namespace ObdelixWebServices_header_tester
         public CObdelixResultXml getDescription()
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("getDescription");
-            CObdelixResultXml wDesc = pServiceObdelixSubProgram.getSpgmDescription();
+            CObdelixResultXml wDesc = pServiceObdelixSubProgram.execGetDescription();
             if (pActivityViewerOn) pActivityViewer.traceEndStep();
             return wDesc;
         }

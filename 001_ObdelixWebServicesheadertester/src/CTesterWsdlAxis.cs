@@ -101,14 +101,14 @@ namespace ObdelixWebServices_header_tester
             }
         }
 
-        private com.lornetro.wsvc.CObdelixCallingContext createCallingContext(com.lornetro.wsvc.CActivityViewer aAViewerInTrace)
+        private com.lornetro.wsvc.CServiceObdelixCallContext createCallingContext(com.lornetro.wsvc.CActivityViewer aAViewerInTrace)
         {
             string wWsvcLang = pTesterArguments.pWsvcLang;
             string wWsvcUser = pTesterArguments.pWsvcUser;
             string wWsvcPass = pTesterArguments.pWsvcPass;
             string wWsvcAlias = pTesterArguments.pWsvcAlias;
             string wWsvcConfig = pTesterArguments.pWsvcConfig;
-            return com.lornetro.wsvc.CObdelixCallingContext.buildCallingContext(aAViewerInTrace, wWsvcLang, wWsvcUser, wWsvcPass, wWsvcAlias, wWsvcConfig);
+            return com.lornetro.wsvc.CServiceObdelixCallContext.buildObdelixCallContext(aAViewerInTrace, wWsvcLang, wWsvcUser, wWsvcPass, wWsvcAlias, wWsvcConfig);
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace ObdelixWebServices_header_tester
             if (wAViewerOn) aAViewerInTrace.traceBeginStep("callQlfWsSlp");
             // A new calling context and stub are built per test case, so each case stands alone
             // with the same settings.
-            CObdelixCallingContext wCtx = createCallingContext(aAViewerInTrace); //Contexte d'appelle
+            CServiceObdelixCallContext wCtx = createCallingContext(aAViewerInTrace); //Contexte d'appelle
             string wUrlRoot = createUrlRoot(); //Racine de l'url c'est le path, /adxwsvc, truc pour n'importe quel serveur
 
             CStubSpgmQlfWsSlp wStubSpgm = new CStubSpgmQlfWsSlp(aAViewerInTrace, wUrlRoot, wCtx);
@@ -170,7 +170,7 @@ namespace ObdelixWebServices_header_tester
         {
             bool wAViewerOn = aAViewerInTrace != null && aAViewerInTrace.isTraceOn();
             if (wAViewerOn) aAViewerInTrace.traceBeginStep("callListOaus");
-            CObdelixCallingContext wCtx = createCallingContext(aAViewerInTrace); //Contexte d'appelle
+            CServiceObdelixCallContext wCtx = createCallingContext(aAViewerInTrace); //Contexte d'appelle
             string wUrlRoot = createUrlRoot(); //Racine de l'url
 
             CStubListOaus wStubList = new CStubListOaus(aAViewerInTrace, wUrlRoot, wCtx);
@@ -189,7 +189,7 @@ namespace ObdelixWebServices_header_tester
         {
             bool wAViewerOn = aAViewerInTrace != null && aAViewerInTrace.isTraceOn();
             if (wAViewerOn) aAViewerInTrace.traceBeginStep("callObjOaus");
-            CObdelixCallingContext wCtx = createCallingContext(aAViewerInTrace); //Contexte d'appelle
+            CServiceObdelixCallContext wCtx = createCallingContext(aAViewerInTrace); //Contexte d'appelle
             string wUrlRoot = createUrlRoot(); //Racine de l'url
 
             CStubObjectOaus wStubObj = new CStubObjectOaus(aAViewerInTrace, wUrlRoot, wCtx);

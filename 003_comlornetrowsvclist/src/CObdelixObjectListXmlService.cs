@@ -15,6 +15,19 @@ namespace com.lornetro.wsvc.list {
             this.Url = "http://erp-server.example:1898/adxwsvc/services/CObdelixObjectListXml";
         }
         
+        /// <summary>
+        /// The web method that Beginquery names; the client protocol reads its SOAP form here.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://www.lornetro.com/WSS", ResponseNamespace="http://www.lornetro.com/WSS")]
+        [return: System.Xml.Serialization.SoapElementAttribute("queryReturn")]
+        public CObdelixResultXml query(string publicName, CObdelixParamKeyValue[] objectKeys, int listSize) {
+            object[] results = this.Invoke("query", new object[] {
+                        publicName,
+                        objectKeys,
+                        listSize});
+            return ((CObdelixResultXml)(results[0]));
+        }
+        
         public System.IAsyncResult Beginquery(string publicName, CObdelixParamKeyValue[] objectKeys, int listSize, System.AsyncCallback callback, object asyncState) {
             // Argument order must match the service's parameter order, since BeginInvoke sends the
             // values positionally under the operation name.
@@ -28,6 +41,14 @@ namespace com.lornetro.wsvc.list {
             // EndInvoke rethrows any SOAP fault or transport error here, and results[0] holds the
             // single return value.
             object[] results = this.EndInvoke(asyncResult);
+            return ((CObdelixResultXml)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://www.lornetro.com/WSS", ResponseNamespace="http://www.lornetro.com/WSS")]
+        [return: System.Xml.Serialization.SoapElementAttribute("getDescriptionReturn")]
+        public CObdelixResultXml getDescription(string publicName) {
+            object[] results = this.Invoke("getDescription", new object[] {
+                        publicName});
             return ((CObdelixResultXml)(results[0]));
         }
         

@@ -9,7 +9,7 @@ namespace com.lornetro.wsvc {
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.42")]
-	public class CObdelixResultXml {
+	public partial class CObdelixResultXml {
 		
 		private CObdelixMessage[] messagesField;
 		

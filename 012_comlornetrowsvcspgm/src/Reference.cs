@@ -11,6 +11,18 @@ namespace com.lornetro.wsvc.spgm {
             this.Url = "http://erp-server.example:1898/adxwsvc/services/CObdelixSubProgramXml";
         }
 
+        /// <summary>
+        /// The web method that BeginrunXml names; the client protocol reads its SOAP form here.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace = "http://www.lornetro.com/XObdelix/xtrt11", ResponseNamespace = "http://www.lornetro.com/XObdelix/xtrt11")]
+        [return: System.Xml.Serialization.SoapElementAttribute("result")]
+        public CObdelixResultXml runXml(string publicName, string inputXml) {
+            object[] results = this.Invoke("runXml", new object[] {
+                        publicName,
+                        inputXml});
+            return ((CObdelixResultXml)(results[0]));
+        }
+
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace = "http://www.lornetro.com/XObdelix/xtrt11", ResponseNamespace = "http://www.lornetro.com/XObdelix/xtrt11")]
         [return: System.Xml.Serialization.SoapElementAttribute("result")]
         public System.IAsyncResult BeginrunXml(string publicName, string inputXml, System.AsyncCallback callback, object asyncState) {
@@ -24,6 +36,14 @@ namespace com.lornetro.wsvc.spgm {
             // The RPC response carries one return value, at index 0; the cast throws if it is not
             // a CObdelixResultXml.
             object[] results = this.EndInvoke(asyncResult);
+            return ((CObdelixResultXml)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://www.lornetro.com/XObdelix/xtrt11", ResponseNamespace="http://www.lornetro.com/XObdelix/xtrt11")]
+        [return: System.Xml.Serialization.SoapElementAttribute("pgm")]
+        public CObdelixResultXml getDescription(string publicName) {
+            object[] results = this.Invoke("getDescription", new object[] {
+                        publicName});
             return ((CObdelixResultXml)(results[0]));
         }
         
@@ -47,17 +67,7 @@ namespace com.lornetro.wsvc {
     /// Result of a sub-program call: status, server messages, the XML output and technical timing
     /// data.
     /// </summary>
-    [System.Xml.Serialization.SoapTypeAttribute("CObdelixResultXml", "http://www.lornetro.com/WSS")]
-    public class CObdelixResultXml {
-        
-        public CObdelixMessage[] messages;
-        
-        public string resultXml;
-        
-        public int status;
-        
-        public CObdelixTechnicalInfos technicalInfos;
-
+    public partial class CObdelixResultXml {
         /// <summary>
         /// Builds a readable dump of a call result; a null result gives only "HasResult=[False]".
         /// </summary>
@@ -117,55 +127,5 @@ namespace com.lornetro.wsvc {
 
             return aSB;
         }
-    }
-    
-    [System.Xml.Serialization.SoapTypeAttribute("CObdelixMessage", "http://www.lornetro.com/WSS")]
-    public class CObdelixMessage {
-        
-        public string message;
-        
-        public string type;
-    }
-    
-    [System.Xml.Serialization.SoapTypeAttribute("CObdelixTechnicalInfos", "http://www.lornetro.com/WSS")]
-    public class CObdelixTechnicalInfos {
-        
-        public bool busy;
-        
-        public bool changeLanguage;
-        
-        public bool changeUserId;
-        
-        public bool flushObdelix;
-        
-        public double loadWebsDuration;
-        
-        public int nbDistributionCycle;
-        
-        public double poolDistribDuration;
-        
-        public int poolEntryIdx;
-        
-        public double poolExecDuration;
-        
-        public double poolRequestDuration;
-        
-        public double poolWaitDuration;
-        
-        public string processReport;
-        
-        public int processReportSize;
-        
-        public bool reloadWebs;
-        
-        public bool resumitAfterDBOpen;
-        
-        public int rowInDistribStack;
-        
-        public double totalDuration;
-        
-        public string traceRequest;
-        
-        public int traceRequestSize;
     }
 }

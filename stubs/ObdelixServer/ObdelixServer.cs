@@ -18,6 +18,8 @@ namespace ObdelixServer {
 	/// </summary>
 	public class CObdelixServer {
 		private const string SOAPENV = "http://schemas.xmlsoap.org/soap/envelope/";
+		// namespace of the result types, whatever the operation's namespace
+		private const string TYPES = "http://www.lornetro.com/WSS";
 		private static readonly string[] SERVICES = {
 			"CObdelixWebServiceXmlCC", "CObdelixWebServiceDomCC", "CObdelixSubProgramXml", "CObdelixObjectXml", "CObdelixObjectListXml" };
 
@@ -71,7 +73,7 @@ namespace ObdelixServer {
 					string lAnswer;
 					string lStatus = "200 OK";
 					try {
-						lAnswer = answer(lService, Encoding.UTF8.GetString(lBody));
+						lAnswer = answer(lService, Encoding.UTF8.GetString(lBody).TrimStart((char)0xFEFF));
 					} catch (Exception lEx) {
 						lStatus = "500 Internal Server Error";
 						lAnswer = fault(lEx.Message);
@@ -184,10 +186,10 @@ namespace ObdelixServer {
 			lSB.Append("<soapenv:Envelope xmlns:soapenv=\"" + SOAPENV + "\" xmlns:soapenc=\"http://schemas.xmlsoap.org/soap/encoding/\""
 				+ " xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">");
 			lSB.Append("<soapenv:Body soapenv:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">");
-			lSB.Append("<ns1:" + aCall.LocalName + "Response xmlns:ns1=\"" + esc(aCall.NamespaceURI) + "\">");
-			lSB.Append("<" + aOperation + "Return xsi:type=\"ns1:" + (lDom ? "CObdelixResultDom" : "CObdelixResultXml") + "\">");
-			lSB.Append("<messages xsi:type=\"soapenc:Array\" soapenc:arrayType=\"ns1:CObdelixMessage[1]\">");
-			lSB.Append("<item xsi:type=\"ns1:CObdelixMessage\"><message xsi:type=\"xsd:string\">" + esc(aMessage)
+			lSB.Append("<ns1:" + aCall.LocalName + "Response xmlns:ns1=\"" + esc(aCall.NamespaceURI) + "\" xmlns:wss=\"" + TYPES + "\">");
+			lSB.Append("<" + aOperation + "Return xsi:type=\"wss:" + (lDom ? "CObdelixResultDom" : "CObdelixResultXml") + "\">");
+			lSB.Append("<messages xsi:type=\"soapenc:Array\" soapenc:arrayType=\"wss:CObdelixMessage[1]\">");
+			lSB.Append("<item xsi:type=\"wss:CObdelixMessage\"><message xsi:type=\"xsd:string\">" + esc(aMessage)
 				+ "</message><type xsi:type=\"xsd:string\">" + (aStatus == 1 ? "1" : "3") + "</type></item></messages>");
 			if (aResult == null) {
 				lSB.Append(lDom ? "<resultElmt xsi:nil=\"true\"/>" : "<resultXml xsi:nil=\"true\"/>");
