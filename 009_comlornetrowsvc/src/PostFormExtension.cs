@@ -58,8 +58,8 @@ namespace com.lornetro.wsvc
 		/// These markers must match the serialized request exactly; if they do not, the request is
 		/// sent unchanged.
 		/// </summary>
-		private	 string							TAGA = "<tns:CObdelixCallingContext";
-		private	 string							TAGB = "</tns:CObdelixCallingContext>";
+		private	 string							TAGA = "<tns:CObdelixCallContext";
+		private	 string							TAGB = "</tns:CObdelixCallContext>";
 		private	 string[]						TAGS = { "codeLang", "codeUser", "password", "poolAlias", "requestConfig"} ;
 
 		// Save the Stream representing the SOAP request or SOAP response into
@@ -188,7 +188,7 @@ namespace com.lornetro.wsvc
 		}
 
 		// modify the SOAP stream by prefixing the calling context element names
-		// with "tns:" while keeping the first "tns:CObdelixCallingContext"
+		// with "tns:" while keeping the first "tns:CObdelixCallContext"
 		public void PostForm(SoapMessage message) 
 		{
 			StringWriter			lStream;
@@ -210,8 +210,8 @@ namespace com.lornetro.wsvc
 		} // PostForm
 
 		// modification only for the first and unique 
-		// "CObdelixCallingContext" but not for the tags in it
-		// the CObdelixCallingContext is entirely replaced (not only the label)
+		// "CObdelixCallContext" but not for the tags in it
+		// the CObdelixCallContext is entirely replaced (not only the label)
 		// to avoid namespace conflicts
 		private string PostFormCallingContext(string aStream)
 		{
