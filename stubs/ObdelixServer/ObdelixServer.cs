@@ -29,7 +29,7 @@ namespace ObdelixServer {
 			lListener.Start();
 			Console.WriteLine("ObdelixServer (stand-in) listening on 127.0.0.1:" + lPort);
 			while (true) {
-				TcpClient lClient = lListener.AcceptTcpClient();
+				TcpClient lClient = lListener.AcceptTcpClientAsync().Result;
 				new Thread(() => serve(lClient)) { IsBackground = true }.Start();
 			}
 		}
@@ -54,7 +54,7 @@ namespace ObdelixServer {
 					}
 					byte[] lBody = new byte[lLength];
 					for (int lRead = 0; lRead < lLength; ) {
-						int lNb = lStream.Read(lBody, lRead, lLength - lRead);
+						int lNb = lStream.ReadAsync(lBody, lRead, lLength - lRead).Result;
 						if (lNb <= 0) break;
 						lRead += lNb;
 					}
@@ -86,13 +86,18 @@ namespace ObdelixServer {
 			}
 		}
 
+		/// <summary>
+		/// Reads are asynchronous: under Mono a blocking read that a signal (the GC's) interrupts
+		/// comes back empty, as if the client had closed.
+		/// </summary>
 		private static string readLine(Stream aStream) {
 			StringBuilder lSB = new StringBuilder();
-			int lByte;
-			while ((lByte = aStream.ReadByte()) >= 0 && lByte != '\n') {
-				if (lByte != '\r') lSB.Append((char)lByte);
+			byte[] lByte = new byte[1];
+			int lNb;
+			while ((lNb = aStream.ReadAsync(lByte, 0, 1).Result) > 0 && lByte[0] != '\n') {
+				if (lByte[0] != '\r') lSB.Append((char)lByte[0]);
 			}
-			return (lByte < 0 && lSB.Length == 0) ? null : lSB.ToString();
+			return (lNb <= 0 && lSB.Length == 0) ? null : lSB.ToString();
 		}
 
 		private static void write(Stream aStream, string aText) {

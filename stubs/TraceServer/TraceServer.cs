@@ -22,10 +22,10 @@ namespace TraceServer {
 			Console.WriteLine("TraceServer (stand-in) listening on 127.0.0.1:" + lPort);
 			try {
 				while (true) {
-					TcpClient lClient = pListener.AcceptTcpClient();
+					TcpClient lClient = pListener.AcceptTcpClientAsync().Result;
 					new Thread(() => serve(lClient)) { IsBackground = true }.Start();
 				}
-			} catch (SocketException) {
+			} catch (AggregateException) {
 				// stopped by a Q frame
 			}
 		}
@@ -33,10 +33,12 @@ namespace TraceServer {
 		private static void serve(TcpClient aClient) {
 			try {
 				using (aClient) {
+					// asynchronous reads: under Mono a blocking read that a signal (the GC's) interrupts
+					// comes back empty, as if the client had closed
 					StreamReader lIn = new StreamReader(aClient.GetStream(), new UTF8Encoding(false));
 					StreamWriter lOut = new StreamWriter(aClient.GetStream(), new UTF8Encoding(false)) { NewLine = "\n", AutoFlush = true };
 					string lFrame;
-					while ((lFrame = lIn.ReadLine()) != null) {
+					while ((lFrame = lIn.ReadLineAsync().Result) != null) {
 						Console.WriteLine(lFrame);
 						if (lFrame.StartsWith("I|")) {
 							// time request: the client's adjuster reads the 4th field
@@ -48,7 +50,7 @@ namespace TraceServer {
 						}
 					}
 				}
-			} catch (IOException lEx) {
+			} catch (Exception lEx) when (lEx is IOException || lEx is AggregateException) {
 				Console.WriteLine("connection error " + lEx.Message);
 			}
 		}

@@ -15,8 +15,7 @@ namespace java.io {
 		public static readonly char separatorChar = System.IO.Path.DirectorySeparatorChar;
 		private readonly string pPath;
 		public File(string aPath) { pPath = aPath; }
-		public string getPath() { return pPath; }
-		public override string ToString() { return pPath; }
+		internal string getPath() { return pPath; }
 	}
 
 	internal static class CIO {

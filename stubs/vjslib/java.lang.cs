@@ -8,7 +8,6 @@ namespace java.lang {
 		public Throwable() { }
 		public Throwable(string aMessage) : base(aMessage) { }
 		public Throwable(string aMessage, global::System.Exception aCause) : base(aMessage, aCause) { }
-		public virtual string getMessage() { return Message; }
 		/// <summary>Java's form: class name, then ": message" when there is one.</summary>
 		public override string ToString() {
 			string lName = GetType().FullName;

@@ -36,6 +36,8 @@ namespace java.net {
 		private readonly System.Net.Sockets.Socket pSocket;
 		private NetworkStream pStream;
 		private int pSoTimeout;
+		private System.IAsyncResult pPending;
+		private readonly byte[] pReceived = new byte[8192];
 		public Socket(InetAddress aAddress, int aPort) {
 			pSocket = new System.Net.Sockets.Socket(aAddress.pAddress.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 			try {
@@ -46,14 +48,23 @@ namespace java.net {
 			}
 			pStream = new NetworkStream(pSocket, true);
 		}
-		/// <summary>A read waits at most the SoTimeout (when above 0), then throws InterruptedIOException.</summary>
+		/// <summary>
+		/// A read waits at most the SoTimeout (when above 0), then throws InterruptedIOException; the
+		/// receive goes on and the next read takes its data. It is asynchronous: under Mono a blocking
+		/// receive that a signal (the GC's) interrupts comes back with 0 bytes, as if the peer had closed.
+		/// </summary>
 		public java.io.InputStream getInputStream() {
-			return new java.io.InputStream(aBuffer => {
-				if (pSoTimeout > 0 && !call(() => pSocket.Poll(pSoTimeout * 1000, SelectMode.SelectRead))) {
+			return new java.io.InputStream(aBuffer => call(() => {
+				if (pPending == null) pPending = pSocket.BeginReceive(pReceived, 0, System.Math.Min(pReceived.Length, aBuffer.Length), SocketFlags.None, null, null);
+				if (!pPending.AsyncWaitHandle.WaitOne(pSoTimeout > 0 ? pSoTimeout : System.Threading.Timeout.Infinite)) {
 					throw new java.io.InterruptedIOException("Read timed out");
 				}
-				return call(() => pSocket.Receive(aBuffer));
-			});
+				System.IAsyncResult lDone = pPending;
+				pPending = null;
+				int lNb = pSocket.EndReceive(lDone);
+				System.Buffer.BlockCopy(pReceived, 0, aBuffer, 0, lNb);
+				return lNb;
+			}));
 		}
 		public java.io.OutputStream getOutputStream() { return new java.io.OutputStream(pStream); }
 		public void setSoTimeout(int aMillis) { pSoTimeout = aMillis; }

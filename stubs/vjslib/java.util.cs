@@ -47,8 +47,6 @@ namespace java.util {
 	public class ArrayList {
 		private readonly System.Collections.ArrayList pList = new System.Collections.ArrayList();
 		public virtual bool add(object aItem) { pList.Add(aItem); return true; }
-		public virtual int size() { return pList.Count; }
-		public virtual object get(int aIndex) { return pList[aIndex]; }
 	}
 
 	public class Date {

@@ -36,7 +36,7 @@ namespace Program.Tests {
 			using (CStandIn lTrace = new CStandIn("TraceServer.exe")) {
 				string lOut = CStandIn.run(TESTER, "-wsvchost 127.0.0.1:" + lServer.Port + " -traceon on -tracehost 127.0.0.1 -traceport " + lTrace.Port);
 				Assert.Contains("TraceCli=[ TraceOn=[true], ClientName=[AXISCLI]", lOut);
-				Assert.True(lTrace.waitFor("^^End callObjOaus", 10000), lTrace.Output);
+				Assert.True(lTrace.waitFor("^^End callObjOaus", 10000), lOut + lTrace.Output);
 				string lId = Regex.Match(lTrace.Output, "\nO\\|(-?\\d+)\\|1\\|\\d+\\|AXISCLI\\|AXISCLI\\|").Groups[1].Value;
 				Assert.Contains("\nL|" + lId + "|0|", lTrace.Output);
 				Assert.Contains("¨CActivityViewerTraceCli^^    0=[3 | Empty XML (objectXml) for save of OAUS] HasResultElmt=[False]", lTrace.Output);

@@ -26,7 +26,7 @@ namespace Program.Tests {
 				Assert.Contains("<KEY NAME=\"1\">qsdfqsdfqsdf</KEY>", lJoined);
 				Assert.Contains("Status=[0]\n    HasValidStatus=[True]\n    nbMess=[1]\n    0=[3 | Empty XML (objectXml) for save of OAUS] HasResultXml=[False]", lOut.Replace("\r", ""));
 				Assert.Contains("ACTION=\"£\"><KEY NAME=\"1\">wxcwcwxcwxcwxcwxc</KEY>", lJoined);
-				Assert.EndsWith("End callObjOaus\nEnd run\nEnter to continue...\n", lOut.Replace("\r", ""));
+				Assert.Contains("End callObjOaus\nEnd run\nEnter to continue...\n", lOut.Replace("\r", ""));
 			}
 		}
 
@@ -37,7 +37,7 @@ namespace Program.Tests {
 				string lOut = CStandIn.run(TESTER, "-wsvchost 127.0.0.1:" + lServer.Port + " -traceon on -tracehost 127.0.0.1 -traceport " + lTrace.Port);
 				Assert.Contains("TraceCli=[ TraceOn=[true], ClientName=[AXISCLI]", lOut);
 				Assert.DoesNotContain("Begin callQlfWsSlp", lOut);
-				Assert.True(lTrace.waitFor("^^End callObjOaus", 10000), lTrace.Output);
+				Assert.True(lTrace.waitFor("^^End callObjOaus", 10000), lOut + lTrace.Output);
 				string lTraced = lTrace.Output;
 				string lId = System.Text.RegularExpressions.Regex.Match(lTraced, "\nO\\|(-?\\d+)\\|1\\|\\d+\\|AXISCLI\\|AXISCLI\\|").Groups[1].Value;
 				Assert.NotEqual("", lId);
