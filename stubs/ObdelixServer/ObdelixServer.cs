@@ -152,8 +152,8 @@ namespace ObdelixServer {
 
 			string lResult = null;
 			if (lMissing == null) {
-				Match lSleep = Regex.Match(lXml ?? "", "<FLD\\s+NAME=\"NBSEC\"\\s*>\\s*(\\d+)\\s*</FLD>");
 				if (lOperation == "run" || lOperation == "runXml") {
+					Match lSleep = Regex.Match(lXml ?? "", "<FLD\\s+NAME=\"NBSEC\"\\s*>\\s*(\\d+)\\s*</FLD>");
 					if (lSleep.Success) Thread.Sleep(int.Parse(lSleep.Groups[1].Value) * 1000);
 				}
 				StringBuilder lSB = new StringBuilder("<RESULT OP=\"" + esc(lOperation) + "\" NAME=\"" + esc(lPublicName) + "\"");

@@ -11,15 +11,11 @@ namespace Program.Tests {
 	public class WawsvcTesterTests {
 		private const string TESTER = "WAWSVCSERVER_TESTER_AXIS.exe";
 
-		private static string joined(string aOut) {
-			return Regex.Replace(aOut.Replace("\r", ""), "\n *", "");
-		}
-
 		[Fact]
 		public void TesterTracesItsSoapTrafficWithTheContextPrefixedAndThePasswordMasked() {
 			using (CStandIn lServer = new CStandIn("ObdelixServer.exe")) {
 				string lOut = CStandIn.run(TESTER, "-wsvchost 127.0.0.1:" + lServer.Port + " -viewsoapon on -wsvcpass s3cr3t");
-				string lJoined = joined(lOut);
+				string lJoined = CStandIn.joined(lOut);
 				Assert.DoesNotContain("s3cr3t", lOut);
 				Assert.Contains("NewCC=[<tns:CObdelixCallContext id=\"id1\" xsi:type=\"tns:CObdelixCallContext\"><tns:codeLang xsi:type=\"xsd:string\">FRA</tns:codeLang><tns:codeUser", lJoined);
 				Assert.Contains("<tns:password xsi:type=\"xsd:string\">****</tns:password>", lJoined);

@@ -47,6 +47,11 @@ namespace Program.Tests {
 
 		public string Output { get { lock (pOutput) return pOutput.ToString(); } }
 
+		/// <summary>A program's output with its cut lines joined again (line ends and indentation dropped).</summary>
+		public static string joined(string aOut) {
+			return System.Text.RegularExpressions.Regex.Replace(aOut.Replace("\r", ""), "\n *", "");
+		}
+
 		public string Url(string aService) { return "http://127.0.0.1:" + Port + "/adxwsvc/services/" + aService; }
 
 		/// <summary>Waits until the output holds the text; true when it came in time.</summary>

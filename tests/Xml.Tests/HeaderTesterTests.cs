@@ -17,7 +17,7 @@ namespace Program.Tests {
 			using (CStandIn lServer = new CStandIn("ObdelixServer.exe")) {
 				Stopwatch lSW = Stopwatch.StartNew();
 				string lOut = CStandIn.run(TESTER, "-wsvchost 127.0.0.1:" + lServer.Port + " -wsvclang ENG -wsvcuser JOE -wsvcalias POOL2 -wsvcpass secret");
-				string lJoined = System.Text.RegularExpressions.Regex.Replace(lOut.Replace("\r", ""), "\n *", "");
+				string lJoined = CStandIn.joined(lOut);
 				Assert.True(lSW.ElapsedMilliseconds >= 2000);
 				Assert.Contains("WsvcPass=[****]", lOut);
 				Assert.DoesNotContain("secret", lOut);
