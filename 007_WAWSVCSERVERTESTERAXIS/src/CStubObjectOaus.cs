@@ -44,8 +44,7 @@ namespace WAWSVCSERVER_TESTER_AXIS
 		//------------------------------------------------------------------
 		public CServiceObdelixResult actionTestOnUserWithData(string aDataXml)
 		{
-			// This step is traced under the name "modifyUser", not actionTestOnUserWithData.
-			if (pActivityViewerOn) pActivityViewer.traceBeginStep("modifyUser");
+			if (pActivityViewerOn) pActivityViewer.traceBeginStep("actionTestOnUserWithData");
 
 			// "£" is the action code sent to the server, here with XML data instead of keys.
 			CServiceObdelixResult result = pServiceObdelixObject.execActionObject("£", aDataXml);

@@ -341,9 +341,9 @@ namespace com.lornetro.tracecli {
         public virtual string getInfo(int aInfoId) {
             switch (aInfoId) {
                 case 1:
-                    return com.ms.vjsharp.lang.StringImpl.valueOf(this.isOpened());
-                case 2:
                     return this.getCliInetAddresssInString();
+                case 2:
+                    return com.ms.vjsharp.lang.StringImpl.valueOf(this.isOpened());
             }
             return null;
         }

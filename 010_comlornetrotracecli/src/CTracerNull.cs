@@ -5,7 +5,6 @@ namespace com.lornetro.tracecli {
 [com.ms.vjsharp.cor.JavaInterfacesAttribute("1;com/lornetro/tracecli/ITracer;")]
 public sealed class CTracerNull : ITracer {
     public static ITracer getInstance() {
-        // sTracerNull is never assigned in this class, so this returns null unless set elsewhere.
         return sTracerNull;
     }
     public bool traceLevelFilter(System.Int32 aLevel) {
@@ -105,7 +104,7 @@ public System.Object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
-    private static CTracerNull sTracerNull;
+    private static CTracerNull sTracerNull = new CTracerNull();
 
     private System.Double pTimer;
 

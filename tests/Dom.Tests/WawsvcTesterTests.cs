@@ -20,6 +20,7 @@ namespace Program.Tests {
 				Assert.Contains("NewCC=[<tns:CObdelixCallContext id=\"id1\" xsi:type=\"tns:CObdelixCallContext\"><tns:codeLang xsi:type=\"xsd:string\">FRA</tns:codeLang><tns:codeUser", lJoined);
 				Assert.Contains("<tns:password xsi:type=\"xsd:string\">****</tns:password>", lJoined);
 				Assert.Contains("** SoapResponse", lOut);
+				Assert.Contains("actionTestOnUserWithData()\n  Begin actionTestOnUserWithData\n", lOut.Replace("\r", ""));
 				Assert.Contains("HasResultElmt=[True] ResultElmt.Type.FullName=[System.Xml.XmlNode[]] XmlNode[].Length=[1]ResultXml=[<RESULT OP=\"read\" NAME=\"OAUS\" USER=\"ADMIN\" LANG=\"FRA\" POOL=\"X3\"><KEY NAME=\"1\">qsdfqsdfqsdf</KEY></RESULT>]", lJoined);
 				Assert.Contains("Status=[0]HasValidStatus=[True]nbMess=[1]0=[3 | Empty XML (objectXml) for save of OAUS] HasResultElmt=[False]", lJoined);
 				Assert.Contains("CObdelixWebServiceDomCC actionObject OAUS status=0", lServer.Output);

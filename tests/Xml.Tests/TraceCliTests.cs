@@ -22,6 +22,12 @@ namespace Program.Tests {
 				string lDescr = lCli.toStringDescrFull();
 				Assert.Contains("HasConnOpened=[true], NbConnections=[1],connection [1] isOpened=[true], Adr=[/127.0.0.1],", lDescr);
 				Assert.Contains("NbChanels=[1],Chanel [1] name=[AXISCLI], level=[9], opened=[true]", lDescr);
+				CTraceCliConn lConn = lCli.getConns().getFirstTraceCliConn();
+				Assert.Equal("/127.0.0.1", lConn.getInfo(CTraceCliConn.INFO_ADDRESS));
+				Assert.Equal("true", lConn.getInfo(CTraceCliConn.INFO_OPEN));
+				ITracer lNull = CTracerNull.getInstance();
+				lNull.trace(this, 1, "to the null tracer");
+				Assert.False(lNull.traceLevelFilter(1));
 				lCli.destroyAllChanels();
 				Assert.True(lServer.waitFor("\nC|" + lId + "|1|", 10000), lServer.Output);
 
@@ -30,7 +36,7 @@ namespace Program.Tests {
 				Assert.Contains(lFrames, f => f.StartsWith("L|" + lId + "|0|") && f.Contains(".newChanel: CanalOpen=[true] CanalName=[AXISCLI]"));
 				Assert.Contains(lFrames, f => f.StartsWith("L|" + lId + "|1|") && f.Contains("¨TraceCliTests_") && f.EndsWith("^^first line"));
 				Assert.Contains(lFrames, f => f.StartsWith("L|" + lId + "|1|") && f.EndsWith("^^two§lines"));
-				Assert.DoesNotContain(lFrames, f => f.Contains("above the level"));
+				Assert.DoesNotContain(lFrames, f => f.Contains("above the level") || f.Contains("to the null tracer"));
 				Assert.Equal(10, lFrames.Count(f => f.StartsWith("L|0|0|") && f.Contains("^^TIME  Ask[")));
 			}
 		}
