@@ -154,13 +154,13 @@ namespace WAWSVCSERVER_TESTER_AXIS.obdelix.ech.tellelin {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://www.lornetro.com/WSS", ResponseNamespace="http://www.lornetro.com/WSS")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestElementName="actionObject", RequestNamespace="http://www.lornetro.com/WSS", ResponseElementName="actionObjectResponse", ResponseNamespace="http://www.lornetro.com/WSS")]
         [return: System.Xml.Serialization.SoapElementAttribute("actionObjectReturn")]
         [System.Web.Services.WebMethodAttribute(MessageName="actionObject1")]
         public CObdelixResultXml actionObject(string publicName, string actionCode, CObdelixParamKeyValue[] objectKeys) {
-            // The overload is sent under the message name "actionObject1" because SOAP RPC cannot
-            // tell overloads apart by their parameter types. The operation is still actionObject,
-            // and the response element is still "actionObjectReturn". Renaming this string without
+            // The overload is known to the proxy under the message name "actionObject1" because
+            // overloads need distinct names; its request element is still actionObject, and the
+            // response element is still "actionObjectReturn". Renaming this string without
             // changing the WebMethod MessageName on the method breaks the call.
             object[] results = this.Invoke("actionObject1", new object[] {
                         publicName,

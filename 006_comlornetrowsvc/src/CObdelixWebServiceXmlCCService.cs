@@ -451,7 +451,7 @@ namespace com.lornetro.wsvc {
         }
         
         [System.Web.Services.WebMethodAttribute(MessageName="actionObject1")]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://www.lornetro.com/WSS", ResponseNamespace="http://www.lornetro.com/WSS")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestElementName="actionObject", RequestNamespace="http://www.lornetro.com/WSS", ResponseElementName="actionObjectResponse", ResponseNamespace="http://www.lornetro.com/WSS")]
         [return: System.Xml.Serialization.SoapElementAttribute("actionObjectReturn")]
         public CObdelixResultXml actionObject(CObdelixCallContext callContext, string publicName, string actionCode, string objectXml) {
             object[] results = this.Invoke("actionObject1", new object[] {

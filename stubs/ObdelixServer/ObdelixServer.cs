@@ -20,6 +20,8 @@ namespace ObdelixServer {
 		private const string SOAPENV = "http://schemas.xmlsoap.org/soap/envelope/";
 		// namespace of the result types, whatever the operation's namespace
 		private const string TYPES = "http://www.lornetro.com/WSS";
+		private static readonly string[] OPERATIONS = {
+			"run", "runXml", "getDescription", "getDataXmlSchema", "read", "save", "delete", "modify", "actionObject", "query", "insertLines", "deleteLines" };
 		private static readonly string[] SERVICES = {
 			"CObdelixWebServiceXmlCC", "CObdelixWebServiceDomCC", "CObdelixSubProgramXml", "CObdelixObjectXml", "CObdelixObjectListXml" };
 
@@ -121,7 +123,8 @@ namespace ObdelixServer {
 			XmlElement lBody = firstChild(lDoc.DocumentElement, "Body");
 			XmlElement lCall = lBody == null ? null : firstChild(lBody, null);
 			if (lCall == null) throw new ArgumentException("no operation in the SOAP Body");
-			string lOperation = lCall.LocalName == "actionObject1" ? "actionObject" : lCall.LocalName;
+			string lOperation = lCall.LocalName;
+			if (Array.IndexOf(OPERATIONS, lOperation) < 0) throw new ArgumentException("no operation " + lOperation);
 
 			Dictionary<string, XmlElement> lParams = new Dictionary<string, XmlElement>();
 			foreach (XmlNode lNode in lCall.ChildNodes) {

@@ -69,6 +69,7 @@ namespace Program.Tests {
 				var lObject = new WAWSVCSERVER_TESTER_AXIS.obdelix.ech.tellelin.CObdelixObjectXmlService { Url = lServer.Url("CObdelixObjectXml") };
 				var lKey = new WAWSVCSERVER_TESTER_AXIS.obdelix.ech.tellelin.CObdelixParamKeyValue { key = "1", value = "JOE" };
 				Assert.Contains("OP=\"modify\" NAME=\"OAUS\"><KEY NAME=\"1\">JOE</KEY><DATA>&lt;FLD/&gt;</DATA>", lObject.modify("OAUS", new[] { lKey }, "<FLD/>").resultXml);
+				Assert.Contains("OP=\"actionObject\" NAME=\"OAUS\" ACTION=\"LOCK\"><KEY NAME=\"1\">JOE</KEY>", lObject.actionObject("OAUS", "LOCK", new[] { lKey }).resultXml);
 				var lSpgm = new WAWSVCSERVER_TESTER_AXIS.obdelix.ech.belralin.CObdelixSubProgramXmlService { Url = lServer.Url("CObdelixSubProgramXml") };
 				Assert.Contains("OP=\"runXml\" NAME=\"QLFWSSLP\"", lSpgm.runXml("QLFWSSLP", "<PARAM/>").resultXml);
 				var lList = new WAWSVCSERVER_TESTER_AXIS.obdelix.ech.dradetix.CObdelixObjectListXmlService { Url = lServer.Url("CObdelixObjectListXml") };

@@ -113,7 +113,7 @@ namespace com.lornetro.wsvc.ObdelixDomStubs {
         }
         
         [System.Web.Services.WebMethodAttribute(MessageName="actionObject1")]
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://www.lornetro.com/WSS", ResponseNamespace="http://www.lornetro.com/WSS")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestElementName="actionObject", RequestNamespace="http://www.lornetro.com/WSS", ResponseElementName="actionObjectResponse", ResponseNamespace="http://www.lornetro.com/WSS")]
         [com.lornetro.wsvc.PostFormExtension(traceon = true)]
         [return: System.Xml.Serialization.SoapElementAttribute("actionObjectReturn")]
         public CObdelixResultDom actionObject(CObdelixCallContext callContext, string publicName, string actionCode, string objectXml) {

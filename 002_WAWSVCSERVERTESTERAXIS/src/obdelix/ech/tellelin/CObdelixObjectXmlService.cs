@@ -133,12 +133,13 @@ namespace WAWSVCSERVER_TESTER_AXIS.obdelix.ech.tellelin {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://www.lornetro.com/WSS", ResponseNamespace="http://www.lornetro.com/WSS")]
+        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestElementName="actionObject", RequestNamespace="http://www.lornetro.com/WSS", ResponseElementName="actionObjectResponse", ResponseNamespace="http://www.lornetro.com/WSS")]
         [System.Web.Services.WebMethodAttribute(MessageName="actionObject1")]
         [return: System.Xml.Serialization.SoapElementAttribute("actionObjectReturn")]
         public CObdelixResultXml actionObject(string publicName, string actionCode, CObdelixParamKeyValue[] objectKeys) {
             // The key-based overload is mapped to message name actionObject1, so both overloads
-            // can exist on one proxy; the string here must match that name.
+            // can exist on one proxy; the string here must match that name. The request element
+            // stays actionObject.
             object[] results = this.Invoke("actionObject1", new object[]{publicName,actionCode,objectKeys});
             return ((CObdelixResultXml)(results[0]));
         }
