@@ -99,9 +99,9 @@ namespace com.lornetro.wsvc
 		public void traceWriteLine(String aLine)
 		{
 			// Two spaces per open step; with 3 open steps the indent is 6 and a width of 100
-			// leaves 94 characters.
+			// leaves 94 characters, and never less than 1.
 			String vStep = new String(' ', pStackStepLine.Count*2);
-			int vSizeMaxLine = pSizeLine - vStep.Length;
+			int vSizeMaxLine = Math.Max(1, pSizeLine - vStep.Length);
 			// 1 seule ligne
 			if (aLine.Length <= vSizeMaxLine)
 				writeLine(vStep+aLine);

@@ -75,6 +75,12 @@ namespace Program.Tests {
 			lViewer.traceEndStep();
 			lViewer.traceEndStep();
 			Assert.Equal(new[] { "Begin a", "  Begin -", "    123456", "    789", "    xy", "  End -", "End a" }, lViewer.Lines);
+			// a step's indent fills the width: one character a line
+			lViewer.setSizeLine(1);
+			lViewer.traceBeginStep("a");
+			lViewer.Lines.Clear();
+			lViewer.traceWrite("xy");
+			Assert.Equal(new[] { "  x", "  y" }, lViewer.Lines);
 		}
 
 		private static CServiceObdelixCallContext context() {
