@@ -47,8 +47,8 @@ namespace com.lornetro.wsvc {
 		public void traceWriteLine(string aLine) {
 			string tIdnt = new string(' ', this.pStackStepLine.Count * 2);
 			// Width left after indentation, e.g. 100 - 3 open steps * 2 = 94 characters of text
-			// per line.
-			int tSizeLineTmp = this.pSizeLine - tIdnt.Length;
+			// per line, and never less than 1.
+			int tSizeLineTmp = System.Math.Max(1, this.pSizeLine - tIdnt.Length);
 			if (aLine.Length <= tSizeLineTmp) {
 				this.writeLine(tIdnt + aLine);
 			}
@@ -56,8 +56,7 @@ namespace com.lornetro.wsvc {
 				int tLineLength = aLine.Length;
 				int tIdxStart = 0;
 				int tIdxEnd = 0;
-				// Chunks of tSizeLineTmp characters; with a width of zero or less this loop never
-				// advances.
+				// Chunks of tSizeLineTmp characters.
 				while (tIdxStart < tLineLength) {
 					tIdxEnd = tLineLength - tIdxStart > tSizeLineTmp ? tSizeLineTmp : tLineLength - tIdxStart;
 					this.writeLine(tIdnt + aLine.Substring(tIdxStart, tIdxEnd));

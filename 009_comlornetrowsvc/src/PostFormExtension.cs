@@ -250,9 +250,9 @@ namespace com.lornetro.wsvc
 		{
 			for(int i=0; i<TAGS.Length; i++) {
 				if ( pActivityViewerOn )	pActivityViewer.traceWriteDescr("Tag", TAGS[i]);
-				// Plain text replace, so every occurrence in the block is prefixed, including one
-				// inside a value; example: codeUser becomes tns:codeUser.
-				aStream = aStream.Replace(TAGS[i], "tns:" + TAGS[i]);
+				// Only the open and close tags are prefixed, not a value that holds the name;
+				// example: <codeUser becomes <tns:codeUser.
+				aStream = aStream.Replace("<" + TAGS[i], "<tns:" + TAGS[i]).Replace("</" + TAGS[i], "</tns:" + TAGS[i]);
 			}
 			return aStream;
 		}
