@@ -53,9 +53,11 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
         
         CTraceCliTimeAdjust local = this;
         try {
-            // Waits at most 10000 ms; on timeout or interruption the buffer stays null and the
-            // caller maps that to an empty string.
-            com.ms.vjsharp.lang.ObjectImpl.wait(this, ((System.Int64)(10000)));
+            // Waits at most 10000 ms, unless the reply came before the wait; on timeout or
+            // interruption the buffer stays null and the caller maps that to an empty string.
+            if(!local.hasBufferMess()) {
+                com.ms.vjsharp.lang.ObjectImpl.wait(this, ((System.Int64)(10000)));
+            }
         }
         catch (java.lang.InterruptedException e) {
             

@@ -14,8 +14,8 @@ public class CTraceClock {
             return time;
         }
         java.lang.StringBuffer sb = new java.lang.StringBuffer(32);
-        // Seconds part, e.g. 12345678000 gives seconds "12345"; padNumInSB keeps only its first
-        // two characters, "12".
+        // Seconds part, e.g. 12345678000 gives seconds "12345"; padNumInSB keeps only its last
+        // two characters, "45".
         padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(0)), ((System.Int32)(iLen - 6))), ((System.Int32)(2)));
         sb.append('"');
         padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(iLen - 6)), ((System.Int32)(iLen - 3))), ((System.Int32)(3)));
@@ -27,8 +27,8 @@ public class CTraceClock {
         return padNumInSB(aSB, ((System.Object)aValue).ToString(), aLen);
     }
     /// <summary>
-    /// Shorter values are left-padded with zeros; longer ones keep their leading aLen characters,
-    /// not the trailing ones.
+    /// Shorter values are left-padded with zeros; longer ones keep their trailing aLen
+    /// characters.
     /// </summary>
     private static java.lang.StringBuffer padNumInSB(java.lang.StringBuffer aSB, System.String aValue, System.Int32 aLen) {
         System.Int32 lActual = com.ms.vjsharp.lang.StringImpl.length(aValue);
@@ -43,7 +43,7 @@ public class CTraceClock {
         }
         else if(lActual > aLen) {
             {
-                for(System.Int32 i = 0, _n2 = aLen; i<_n2; i++) {
+                for(System.Int32 i = lActual - aLen; i<lActual; i++) {
                     aSB.append(com.ms.vjsharp.lang.StringImpl.charAt(aValue, ((System.Int32)(i))));
                 }
             }
