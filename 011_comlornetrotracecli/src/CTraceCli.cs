@@ -1181,10 +1181,13 @@ public virtual double stopTimer()
 /// <returns></returns>
 public virtual double getDuration()
 {
-    // The name promises a live reading, yet while the timer runs this returns 0; the measured
-    // duration is given only after stopTimer.
-    if (pTimer != null && !pTimerOn)
+    // While the timer runs, the timer's stop only takes the ticks so far: the clock goes on.
+    if (pTimer != null)
+    {
+        if (pTimerOn)
+            pTimer.stop();
         return pTimer.getDuration();
+    }
     else
         return 0.0;
 }

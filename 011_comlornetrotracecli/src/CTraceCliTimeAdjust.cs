@@ -96,9 +96,10 @@ namespace com.lornetro.tracecli
       {
          try
          {
-            // Waits at most 10 seconds; on timeout or interrupt the buffer may still be null,
-            // which askRefTime turns into an empty string.
-            Monitor.Wait(this, 10000);
+            // Waits at most 10 seconds, unless the reply came before the wait; on timeout or
+            // interrupt the buffer may still be null, which askRefTime turns into an empty string.
+            if (!hasBufferMess())
+               Monitor.Wait(this, 10000);
          }
          catch (ThreadInterruptedException)
          {

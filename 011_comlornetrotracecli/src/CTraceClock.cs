@@ -15,7 +15,7 @@ namespace com.lornetro.tracecli
       }
 
       /// <summary>
-      /// Pads on the left with zeros, or keeps only the leading aLen characters when the value is
+      /// Pads on the left with zeros, or keeps only the trailing aLen characters when the value is
       /// longer.
       /// </summary>
       private static java.lang.StringBuffer padNumInSB(java.lang.StringBuffer aSB, string aValue, int aLen)
@@ -33,8 +33,8 @@ namespace com.lornetro.tracecli
          else
             if (lLen > aLen)
             {
-               // Keep only the first characters
-               for (int i = 0; i < aLen; i++)
+               // Keep only the last characters
+               for (int i = lLen - aLen; i < lLen; i++)
                   aSB.append(aValue[i]);
             }
             else

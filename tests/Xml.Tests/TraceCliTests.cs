@@ -73,6 +73,20 @@ namespace Program.Tests {
 			Assert.True(lCli.traceModuleFilter("SOAP"));
 		}
 
+		private class CFixedClock : CTraceClock {
+			public override long getMicroseconds() { return 1234567890123000; }
+		}
+
+		[Fact]
+		public void ClockShowsTheSecondsAndTheTimerReadsWhileItRuns() {
+			Assert.Equal("90\"123.000", new CFixedClock().getSSmmmxxx());
+			CTraceCli lCli = new CTraceCli("TIMER", true, null, 0);
+			lCli.startTimer();
+			System.Threading.Thread.Sleep(100);
+			Assert.InRange(lCli.getDuration(), 50, 10000);
+			Assert.True(lCli.stopTimer() >= lCli.getDuration());
+		}
+
 		[Fact]
 		public void LocalTracerWritesItsFileWhereItsFolderExists() {
 			string lOldDir = Environment.CurrentDirectory;
