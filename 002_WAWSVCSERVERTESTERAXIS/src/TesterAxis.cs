@@ -60,8 +60,7 @@ namespace WAWSVCSERVER_TESTER_AXIS {
 			System.Net.ServicePointManager.Expect100Continue = false;
 			// Appel du sous programme
 			CObdelixResultXml lObdelixResultXml = lCObdelixSubProgramXmlService.runXml(QLFWSSLP, QLFWSSLP_DATA);
-			// dumpResult assumes both the result and its messages array are non-null; a response
-			// without messages throws here.
+			// dumpResult assumes the result is non-null; a response without messages counts none.
 			traceWriteDescr("ObdelixResultXml" , dumpResult(lObdelixResultXml));
 			traceEndStep();
 		}
@@ -73,7 +72,7 @@ namespace WAWSVCSERVER_TESTER_AXIS {
 			StringBuilder lSB = new StringBuilder();
 			// The newline makes traceWrite print each pair on its own indented line.
 			addDescrInSB(lSB, "status"  , wObdelixResultXml.status                  .ToString());lSB.Append('\n');
-			addDescrInSB(lSB, "nbMess"  , wObdelixResultXml.messages.Length         .ToString());
+			addDescrInSB(lSB, "nbMess"  , (wObdelixResultXml.messages == null ? 0 : wObdelixResultXml.messages.Length).ToString());
 			return lSB.ToString();
 		}
 		/// <summary>

@@ -26,9 +26,8 @@ namespace com.lornetro.wsvc {
             tSB.Append('\n');
             addDescrInSB(tSB, "HasValidStatus", hasValidStatus + "");
             if (hasValidStatus) {
-                // Assumes messages is non-null whenever the status is valid; a null array throws
-                // here.
-                int tNbMessages = messages.Length;
+                // A null array counts as no message.
+                int tNbMessages = messages == null ? 0 : messages.Length;
                 tSB.Append('\n');
                 addDescrInSB(tSB, "nbMess", tNbMessages + "");
                 for (int i = 0; i < tNbMessages; i++) {

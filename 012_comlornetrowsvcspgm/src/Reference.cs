@@ -84,7 +84,7 @@ namespace com.lornetro.wsvc {
                 sb.Append('\n');
                 addDescrInSB( sb, "HasValidStatus", isValidStatus.ToString());
                 if ( isValidStatus ) {
-                    var l = wObdelixResultXml.messages.Length;
+                    var l = ( wObdelixResultXml.messages == null ? 0 : wObdelixResultXml.messages.Length );
                     sb.Append('\n');
                     addDescrInSB( sb, "nbMess", l.ToString());
                     for(var i = 0; i < l; i++ ) {

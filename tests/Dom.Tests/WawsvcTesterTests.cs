@@ -41,9 +41,10 @@ namespace Program.Tests {
 		}
 
 		[Fact]
-		public void ResultDumpStopsAtANegativeStatus() {
+		public void ResultDumpStopsAtANegativeStatusAndCountsNoMessages() {
 			CServiceObdelixResult lResult = new CServiceObdelixResult(new CObdelixResultDom { status = -1 });
 			Assert.Equal("Status=[-1]\nHasValidStatus=[False]", lResult.dump());
+			Assert.Equal("Status=[1]\nHasValidStatus=[True]\nnbMess=[0] HasResultElmt=[False]", new CServiceObdelixResult(new CObdelixResultDom { status = 1 }).dump());
 		}
 
 		private class CLinesViewer : CActivityViewer {

@@ -83,6 +83,11 @@ namespace Program.Tests {
 			Assert.Equal(new[] { "  x", "  y" }, lViewer.Lines);
 		}
 
+		[Fact]
+		public void ResultDumpCountsNoMessagesWhenThereAreNone() {
+			Assert.Equal("HasResult=[True]\nStatus=[1]\nHasValidStatus=[True]\nnbMess=[0] HasResultXml=[False]", CObdelixResultXml.dumpInString(new CObdelixResultXml { status = 1 }));
+		}
+
 		private static CServiceObdelixCallContext context() {
 			return CServiceObdelixCallContext.buildObdelixCallContext(null, "FRA", "ADMIN", "", "X3", "");
 		}
