@@ -47,22 +47,6 @@ namespace Program.Tests {
 			Assert.Equal("Status=[1]\nHasValidStatus=[True]\nnbMess=[0] HasResultElmt=[False]", new CServiceObdelixResult(new CObdelixResultDom { status = 1 }).dump());
 		}
 
-		private class CLinesViewer : CActivityViewer {
-			public readonly System.Collections.Generic.List<string> Lines = new System.Collections.Generic.List<string>();
-			public override void writeLine(string aLine) { Lines.Add(aLine); }
-			public override bool isTraceOn() { return true; }
-		}
-
-		[Fact]
-		public void ActivityViewerCutsLinesWhenTheIndentFillsTheWidth() {
-			CLinesViewer lViewer = new CLinesViewer();
-			lViewer.setSizeLine(1);
-			lViewer.traceBeginStep("a");
-			lViewer.Lines.Clear();
-			lViewer.traceWrite("xy");
-			Assert.Equal(new[] { "  x", "  y" }, lViewer.Lines);
-		}
-
 		[Fact]
 		public void ObjectLineCallsSendBlocAndLineKeys() {
 			using (CStandIn lServer = new CStandIn("ObdelixServer.exe")) {

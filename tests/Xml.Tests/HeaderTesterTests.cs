@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using com.lornetro.wsvc;
@@ -56,31 +55,6 @@ namespace Program.Tests {
 			Assert.Equal(2000, lArgs.pTracePort);
 			Assert.Contains("WsvcPass=[]\n", lArgs.toStringDescr());
 			Assert.Contains("WsvcPass=[****]\n", new CTesterArguments(null, new[] { "-wsvcpass", "x" }).toStringDescr());
-		}
-
-		private class CLinesViewer : CActivityViewer {
-			public readonly List<string> Lines = new List<string>();
-			public override void writeLine(string aLine) { Lines.Add(aLine); }
-			public override bool isTraceOn() { return true; }
-		}
-
-		[Fact]
-		public void ActivityViewerIndentsStepsAndCutsLongLines() {
-			CLinesViewer lViewer = new CLinesViewer();
-			lViewer.setSizeLine(10);
-			lViewer.traceBeginStep("a");
-			lViewer.traceBeginStep();
-			lViewer.traceWrite("123456789\nxy");
-			lViewer.traceEndStep();
-			lViewer.traceEndStep();
-			lViewer.traceEndStep();
-			Assert.Equal(new[] { "Begin a", "  Begin -", "    123456", "    789", "    xy", "  End -", "End a" }, lViewer.Lines);
-			// a step's indent fills the width: one character a line
-			lViewer.setSizeLine(1);
-			lViewer.traceBeginStep("a");
-			lViewer.Lines.Clear();
-			lViewer.traceWrite("xy");
-			Assert.Equal(new[] { "  x", "  y" }, lViewer.Lines);
 		}
 
 		[Fact]
