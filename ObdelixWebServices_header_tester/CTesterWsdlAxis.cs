@@ -34,7 +34,7 @@ namespace ObdelixWebServices_header_tester
             // Waits for Enter so the console window stays open to read the output, even after an
             // exception.
             Console.WriteLine("Enter to continue...");
-            string wLine = Console.ReadLine();
+            Console.ReadLine();
         }
 
         // === TraceCli ===
@@ -101,14 +101,14 @@ namespace ObdelixWebServices_header_tester
             }
         }
 
-        private com.lornetro.wsvc.CServiceObdelixCallContext createCallingContext(com.lornetro.wsvc.CActivityViewer aAViewerInTrace)
+        private CServiceObdelixCallContext createCallingContext(CActivityViewer aAViewerInTrace)
         {
             string wWsvcLang = pTesterArguments.pWsvcLang;
             string wWsvcUser = pTesterArguments.pWsvcUser;
             string wWsvcPass = pTesterArguments.pWsvcPass;
             string wWsvcAlias = pTesterArguments.pWsvcAlias;
             string wWsvcConfig = pTesterArguments.pWsvcConfig;
-            return com.lornetro.wsvc.CServiceObdelixCallContext.buildObdelixCallContext(aAViewerInTrace, wWsvcLang, wWsvcUser, wWsvcPass, wWsvcAlias, wWsvcConfig);
+            return CServiceObdelixCallContext.buildObdelixCallContext(aAViewerInTrace, wWsvcLang, wWsvcUser, wWsvcPass, wWsvcAlias, wWsvcConfig);
         }
 
         /// <summary>

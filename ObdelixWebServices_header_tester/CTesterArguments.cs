@@ -63,7 +63,6 @@ namespace ObdelixWebServices_header_tester
         private void initTesterArguments(string[] aArguments)
         {
             if (pActivityViewerOn) pActivityViewer.traceBeginStep("initTesterArguments");
-            int wLength = aArguments.Length; //Nombre d'arguments
             string wActualKey = null;
             foreach (string wArg in aArguments)
             {
