@@ -36,7 +36,7 @@ namespace WAWSVCSERVER_TESTER_AXIS {
 			}
 			// Keeps the console window open until Enter is pressed.
 			Console.WriteLine("Enter to continue...");
-			System.Console.ReadLine();
+			Console.ReadLine();
 		}
 		// Stack
 		private Stack pStackStepLine = new Stack(); // private to avoid accessor calls
@@ -54,10 +54,10 @@ namespace WAWSVCSERVER_TESTER_AXIS {
 			// used for the call.
 			lCObdelixSubProgramXmlService.Url = "http://testhost.example:9080/adxwsvc/services/CObdelixSubProgramXml";
 
-			// Set before the call because the flag is read when the request is sent.
 			traceWriteDescr("wSpgmStub",lCObdelixSubProgramXmlService.ToString());
 			// [BUG IIS] lCObdelixSubProgramXmlService non utilisable sous IIS sans cette option
-			System.Net.ServicePointManager.Expect100Continue = false;
+			// Set before the call because the flag is read when the request is sent.
+			ServicePointManager.Expect100Continue = false;
 			// Appel du sous programme
 			CObdelixResultXml lObdelixResultXml = lCObdelixSubProgramXmlService.runXml(QLFWSSLP, QLFWSSLP_DATA);
 			// dumpResult assumes the result is non-null; a response without messages counts none.
@@ -68,11 +68,11 @@ namespace WAWSVCSERVER_TESTER_AXIS {
 		/// Builds two lines of "id=[value]"; with status 0 and 3 messages it gives
 		/// "status=[0]\nnbMess=[3]".
 		/// </summary>
-		private string dumpResult(CObdelixResultXml wObdelixResultXml) {
+		private string dumpResult(CObdelixResultXml aObdelixResultXml) {
 			StringBuilder lSB = new StringBuilder();
 			// The newline makes traceWrite print each pair on its own indented line.
-			addDescrInSB(lSB, "status"  , wObdelixResultXml.status                  .ToString());lSB.Append('\n');
-			addDescrInSB(lSB, "nbMess"  , (wObdelixResultXml.messages == null ? 0 : wObdelixResultXml.messages.Length).ToString());
+			addDescrInSB(lSB, "status"  , aObdelixResultXml.status                  .ToString());lSB.Append('\n');
+			addDescrInSB(lSB, "nbMess"  , (aObdelixResultXml.messages == null ? 0 : aObdelixResultXml.messages.Length).ToString());
 			return lSB.ToString();
 		}
 		/// <summary>
