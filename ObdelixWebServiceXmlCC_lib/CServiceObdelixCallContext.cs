@@ -74,20 +74,20 @@ namespace com.lornetro.wsvc
 		/// <returns>Données sous forme de chaine de caractère</returns>
 		public string dump()
 		{
-			StringBuilder vEstimateString = new StringBuilder();
-			vEstimateString.Append("codeLang=[").Append(this.codeLang).Append(']');
-			vEstimateString.Append('\n');
-			vEstimateString.Append("codeUser=[").Append(this.codeUser).Append(']');
-			vEstimateString.Append('\n');
+			StringBuilder vSB = new StringBuilder();
+			vSB.Append("codeLang=[").Append(this.codeLang).Append(']');
+			vSB.Append('\n');
+			vSB.Append("codeUser=[").Append(this.codeUser).Append(']');
+			vSB.Append('\n');
 			// The password is masked: an empty pair of brackets means null, and four stars mean it
 			// is set, whatever its length.
-			vEstimateString.Append("password=[").Append(this.password == null ? "" : "****").Append(']');
-			vEstimateString.Append('\n');
-			vEstimateString.Append("poolAlias=[").Append(this.poolAlias).Append(']');
-			vEstimateString.Append('\n');
-			vEstimateString.Append("requestConfig=[").Append(this.requestConfig).Append(']');
+			vSB.Append("password=[").Append(this.password == null ? "" : "****").Append(']');
+			vSB.Append('\n');
+			vSB.Append("poolAlias=[").Append(this.poolAlias).Append(']');
+			vSB.Append('\n');
+			vSB.Append("requestConfig=[").Append(this.requestConfig).Append(']');
 
-			return vEstimateString.ToString();
+			return vSB.ToString();
 		}
 
 		/// <summary>
