@@ -23,9 +23,9 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			pActivityViewerOn = aActivityViewer != null && aActivityViewer.isTraceOn();
 			pActivityViewer    = aActivityViewer;
 			//
-			string urlAc = aUrl + CServiceObdelixObject.URL_SUBPATH;
-			pServiceObdelixObject = new CServiceObdelixObject(aActivityViewer, "OAUS", urlAc, aCtx);
-			if (pActivityViewerOn) pActivityViewer.traceWrite("new CStubObjectOaus ok "+urlAc);
+			string url = aUrl + CServiceObdelixObject.URL_SUBPATH;
+			pServiceObdelixObject = new CServiceObdelixObject(aActivityViewer, "OAUS", url, aCtx);
+			if (pActivityViewerOn) pActivityViewer.traceWrite("new CStubObjectOaus ok "+url);
 		}
 
 		//------------------------------------------------------------------
@@ -33,9 +33,9 @@ namespace WAWSVCSERVER_TESTER_AXIS
 		{
 			if (pActivityViewerOn) pActivityViewer.traceBeginStep("deleteUser");
 
-			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
-			acKeys.set(0, "1", aUserId);
-			CServiceObdelixResult result = pServiceObdelixObject.execDelete(acKeys);
+			CServiceObdelixKeys keys = new CServiceObdelixKeys(1);
+			keys.set(0, "1", aUserId);
+			CServiceObdelixResult result = pServiceObdelixObject.execDelete(keys);
 
 			if (pActivityViewerOn) pActivityViewer.traceEndStep();
 			return result;
@@ -58,10 +58,10 @@ namespace WAWSVCSERVER_TESTER_AXIS
 		{
 			if (pActivityViewerOn) pActivityViewer.traceBeginStep("actionTestOnUser");
 
-			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
-			acKeys.set(0, "1", aUserId);
+			CServiceObdelixKeys keys = new CServiceObdelixKeys(1);
+			keys.set(0, "1", aUserId);
 			// Same action code as the data variant, but identified by the user key.
-			CServiceObdelixResult result = pServiceObdelixObject.execActionObject("£", acKeys);
+			CServiceObdelixResult result = pServiceObdelixObject.execActionObject("£", keys);
 
 			if (pActivityViewerOn) pActivityViewer.traceEndStep();
 			return result;
@@ -72,9 +72,9 @@ namespace WAWSVCSERVER_TESTER_AXIS
 		{
 			if (pActivityViewerOn) pActivityViewer.traceBeginStep("modifyUser");
 
-			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
-			acKeys.set(0, "1", aUserId);
-			CServiceObdelixResult result = pServiceObdelixObject.execModify(acKeys, aDataXml);
+			CServiceObdelixKeys keys = new CServiceObdelixKeys(1);
+			keys.set(0, "1", aUserId);
+			CServiceObdelixResult result = pServiceObdelixObject.execModify(keys, aDataXml);
 
 			if (pActivityViewerOn) pActivityViewer.traceEndStep();
 			return result;
@@ -85,9 +85,9 @@ namespace WAWSVCSERVER_TESTER_AXIS
 		{
 			if (pActivityViewerOn) pActivityViewer.traceBeginStep("readUser");
 
-			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
-			acKeys.set(0, "1", aUserId);
-			CServiceObdelixResult result = pServiceObdelixObject.execRead(acKeys);
+			CServiceObdelixKeys keys = new CServiceObdelixKeys(1);
+			keys.set(0, "1", aUserId);
+			CServiceObdelixResult result = pServiceObdelixObject.execRead(keys);
 
 			if (pActivityViewerOn) pActivityViewer.traceEndStep();
 			return result;

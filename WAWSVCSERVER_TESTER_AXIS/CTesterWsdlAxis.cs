@@ -33,17 +33,17 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			}
 			System.Console.WriteLine("Enter to continue...");
 			// Waits for Enter so the console output stays visible before the window closes.
-			string p = System.Console.ReadLine();
+			System.Console.ReadLine();
 		}
 		//------------------------------------------------------------------
-		private com.lornetro.tracecli.CTraceCli pTraceCli = null;
-		private com.lornetro.tracecli.CTraceCliChanel pTraceCliChanel = null;
+		private CTraceCli pTraceCli = null;
+		private CTraceCliChanel pTraceCliChanel = null;
 		/// <summary>
 		/// Starts as the null tracer so getTracer never returns null, even when remote tracing is
 		/// off.
 		/// </summary>
-		private com.lornetro.tracecli.ITracer pTracer
-			           = com.lornetro.tracecli.CTracerNull.getInstance();
+		private ITracer pTracer
+			           = CTracerNull.getInstance();
 
 		//------------------------------------------------------------------
 		private CTesterWsdlAxis(string[] aArguments)
@@ -77,7 +77,7 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			if (pActivityViewerOn) pActivityViewer.traceEndStep();
 		}
 		//------------------------------------------------------------------
-		private com.lornetro.tracecli.ITracer getTracer()
+		private ITracer getTracer()
 		{
 			return pTracer;
 		}
@@ -91,7 +91,7 @@ namespace WAWSVCSERVER_TESTER_AXIS
 				pTraceCliChanel = null;
 				// Resets to the null tracer so any later tracer use does not touch a destroyed
 				// channel.
-				pTracer = com.lornetro.tracecli.CTracerNull.getInstance();
+				pTracer = CTracerNull.getInstance();
 			}
 		}
 		//------------------------------------------------------------------
@@ -99,33 +99,33 @@ namespace WAWSVCSERVER_TESTER_AXIS
 		//------------------------------------------------------------------
 		private CServiceObdelixCallContext createCallContext(CActivityViewer aAViewerInTrace)
 		{
-			string aLang    = pTesterArguments.pWsvcLang;
-			string aUser    = pTesterArguments.pWsvcUser;
-			string aPass    = pTesterArguments.pWsvcPass;
-			string aPool    = pTesterArguments.pWsvcAlias;
-			string aConfig  = pTesterArguments.pWsvcConfig;
+			string lang    = pTesterArguments.pWsvcLang;
+			string user    = pTesterArguments.pWsvcUser;
+			string pass    = pTesterArguments.pWsvcPass;
+			string pool    = pTesterArguments.pWsvcAlias;
+			string config  = pTesterArguments.pWsvcConfig;
 			//
-			return CServiceObdelixCallContext.buildObdelixCallContext(aAViewerInTrace, aLang, aUser, aPass, aPool, aConfig);
+			return CServiceObdelixCallContext.buildObdelixCallContext(aAViewerInTrace, lang, user, pass, pool, config);
 		}
 		//------------------------------------------------------------------
 		private CActivityViewer createRequestActivityViewer()
 		{
 			// Stays null when activity viewing is off. Every call path then checks for null before
 			// tracing.
-			CActivityViewer aViewerInTrace = null;
+			CActivityViewer viewerInTrace = null;
 			if (pTesterArguments.pViewActivityOn) {
 				// With remote tracing on, request activity goes to the trace server instead of the
 				// console.
-				if (pTesterArguments.pTraceOn) aViewerInTrace = new CActivityViewerTraceCli(getTracer());
-				else                          aViewerInTrace = new CActivityViewerConsole();
+				if (pTesterArguments.pTraceOn) viewerInTrace = new CActivityViewerTraceCli(getTracer());
+				else                          viewerInTrace = new CActivityViewerConsole();
 				if (pTesterArguments.pViewSoapOn) {
 					// Registers the viewer globally for SOAP post traffic. It is only set when an
 					// activity viewer exists, so -viewsoapon has no effect while -viewactivityon
 					// is off.
-					CActivityViewer.setPostFormActivityViewer(aViewerInTrace);
+					CActivityViewer.setPostFormActivityViewer(viewerInTrace);
 				}
 			}
-			return aViewerInTrace;
+			return viewerInTrace;
 		}
 		//------------------------------------------------------------------
 		private string createUrlRoot()
@@ -144,16 +144,16 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			if (traceOn) aAViewerInTrace.traceBeginStep("callQlfWsSlp");
 			CServiceObdelixCallContext callContext = createCallContext(aAViewerInTrace);
 			string urlRoot = createUrlRoot();
-			CStubSpgmQlfWsSlp stubObject = new CStubSpgmQlfWsSlp(aAViewerInTrace, urlRoot, callContext);
-			if (traceOn) aAViewerInTrace.traceWriteDescr("=== StubSpgmQlfWsSlp", stubObject.ToString());
+			CStubSpgmQlfWsSlp stubSpgm = new CStubSpgmQlfWsSlp(aAViewerInTrace, urlRoot, callContext);
+			if (traceOn) aAViewerInTrace.traceWriteDescr("=== StubSpgmQlfWsSlp", stubSpgm.ToString());
 
 			CServiceObdelixResult result = null;
 			if (traceOn) aAViewerInTrace.traceWrite("==== StubSpgmQlfWsSlp sleep()");
 			// Asks the server to sleep for 2 seconds.
-			result = stubObject.sleep(2);
+			result = stubSpgm.sleep(2);
 			dumpResult(aAViewerInTrace, result);
 			if (traceOn) aAViewerInTrace.traceWrite("==== StubSpgmQlfWsSlp getDescription()");
-			result = stubObject.getDescription();
+			result = stubSpgm.getDescription();
 			dumpResult(aAViewerInTrace, result);
 			if (traceOn) aAViewerInTrace.traceEndStep();
 		}
@@ -164,16 +164,16 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			if (traceOn) aAViewerInTrace.traceBeginStep("callListOaus");
 			CServiceObdelixCallContext callContext = createCallContext(aAViewerInTrace);
 			string urlRoot = createUrlRoot();
-			CStubListOaus stubObject = new CStubListOaus(aAViewerInTrace, urlRoot, callContext);
-			if (traceOn) aAViewerInTrace.traceWriteDescr("=== StubListOaus", stubObject.ToString());
+			CStubListOaus stubList = new CStubListOaus(aAViewerInTrace, urlRoot, callContext);
+			if (traceOn) aAViewerInTrace.traceWriteDescr("=== StubListOaus", stubList.ToString());
 
 			CServiceObdelixResult result = null;
 			if (traceOn) aAViewerInTrace.traceWrite("=== StubListOaus getUsers()");
 			// Lists at most 10 users whose key matches "A*".
-			result = stubObject.getUsers("A*", 10);
+			result = stubList.getUsers("A*", 10);
 			dumpResult(aAViewerInTrace, result);
 			if (traceOn) aAViewerInTrace.traceWrite("=== StubListOaus getDescription()");
-			result = stubObject.getDescription();
+			result = stubList.getDescription();
 			dumpResult(aAViewerInTrace, result);
 			if (traceOn) aAViewerInTrace.traceEndStep();
 		}
@@ -232,14 +232,14 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			try
 			{
 				// One viewer is shared by all three scenarios, so they report to the same output.
-				CActivityViewer aViewerInTrace = createRequestActivityViewer();
+				CActivityViewer viewerInTrace = createRequestActivityViewer();
 				//------------------------------------------------------------------
 				if (pActivityViewerOn) pActivityViewer.traceWrite("++++ callQlfWsSlp");
-				callQlfWsSlp(aViewerInTrace);
+				callQlfWsSlp(viewerInTrace);
 				if (pActivityViewerOn) pActivityViewer.traceWrite("++++ callOausList");
-				callListOaus(aViewerInTrace);
+				callListOaus(viewerInTrace);
 				if (pActivityViewerOn) pActivityViewer.traceWrite("++++ callOausObj");
-				callObjectOaus(aViewerInTrace);
+				callObjectOaus(viewerInTrace);
 
 			} catch (System.Exception e) {
 				if (pActivityViewerOn) pActivityViewer.traceWrite(e.ToString());
@@ -262,10 +262,10 @@ namespace WAWSVCSERVER_TESTER_AXIS
 	//--------------------------------------------------------
 	public class CActivityViewerTraceCli: CActivityViewer
 	{
-		private com.lornetro.tracecli.ITracer pTracer;
+		private ITracer pTracer;
 
 		//-------------------------------------------------
-		public CActivityViewerTraceCli(com.lornetro.tracecli.ITracer aTracer)
+		public CActivityViewerTraceCli(ITracer aTracer)
 		{
 			pTracer = aTracer;
 		}

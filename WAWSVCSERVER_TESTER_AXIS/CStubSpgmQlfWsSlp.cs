@@ -30,9 +30,9 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			pActivityViewerOn = aActivityViewer != null && aActivityViewer.isTraceOn();
 			pActivityViewer    = aActivityViewer;
 			//
-			string urlAc = aUrl + CServiceObdelixSubProgram.URL_SUBPATH;
-			pServiceObdelixSubProgram = new CServiceObdelixSubProgram(aActivityViewer, "QLFWSSLP", urlAc, aCtx);
-			if (pActivityViewerOn) pActivityViewer.traceWrite("new CQlfWsSlpStub ok "+urlAc);
+			string url = aUrl + CServiceObdelixSubProgram.URL_SUBPATH;
+			pServiceObdelixSubProgram = new CServiceObdelixSubProgram(aActivityViewer, "QLFWSSLP", url, aCtx);
+			if (pActivityViewerOn) pActivityViewer.traceWrite("new CQlfWsSlpStub ok "+url);
 		}
 		//------------------------------------------------------------------
 		public CServiceObdelixResult sleep(int aNbSec)
@@ -41,9 +41,9 @@ namespace WAWSVCSERVER_TESTER_AXIS
 
 			// aNbSec is inserted unescaped into the XML. For example 2 gives "<FLD NAME="NBSEC"
 			// >2</FLD>".
-			string acData = string.Format(QLFWSSLP_DATA_FORMAT, aNbSec.ToString());
-			if (pActivityViewerOn) pActivityViewer.traceWrite(acData);
-			CServiceObdelixResult result = pServiceObdelixSubProgram.execRun(acData);
+			string data = string.Format(QLFWSSLP_DATA_FORMAT, aNbSec.ToString());
+			if (pActivityViewerOn) pActivityViewer.traceWrite(data);
+			CServiceObdelixResult result = pServiceObdelixSubProgram.execRun(data);
 
 			if (pActivityViewerOn) pActivityViewer.traceEndStep();
 			return result;

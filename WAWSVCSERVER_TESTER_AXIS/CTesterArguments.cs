@@ -56,61 +56,61 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			if (pActivityViewerOn) pActivityViewer.traceBeginStep("initTesterArguments");
 			//
 			int argsLen = aArguments.Length;
-			string pName = null;
+			string argName = null;
 			//
 			for (int argIdx = 0; argIdx < argsLen; argIdx++) {
 				string argVal = aArguments[argIdx];
 				// Any argument starting with "-" becomes the pending option name, so a value that
 				// itself starts with "-" cannot be given. A second name in a row replaces the
 				// first.
-				if (argVal.StartsWith("-")) { pName = argVal; continue; }
+				if (argVal.StartsWith("-")) { argName = argVal; continue; }
 
 				//-------------------------------------------------
 				// wsvc options
 				//-------------------------------------------------
-				if ("-wsvchost".Equals(pName)) {
+				if ("-wsvchost".Equals(argName)) {
 					pWsvcHost = argVal;
-				} else if ("-wsvcpath".Equals(pName)) {
+				} else if ("-wsvcpath".Equals(argName)) {
 					pWsvcPath = argVal;
-				} else if ("-wsvclang".Equals(pName)) {
+				} else if ("-wsvclang".Equals(argName)) {
 					pWsvcLang = argVal;
-				} else if ("-wsvcuser".Equals(pName)) {
+				} else if ("-wsvcuser".Equals(argName)) {
 					pWsvcUser = argVal;
-				} else if ("-wsvcpass".Equals(pName)) {
+				} else if ("-wsvcpass".Equals(argName)) {
 					// "none" stands for an empty password, since an empty argument is awkward to
 					// pass on a command line.
 					if ("none".Equals(argVal)) argVal = "";
 					pWsvcPass = argVal;
-				} else if ("-wsvcalias".Equals(pName)) {
+				} else if ("-wsvcalias".Equals(argName)) {
 					pWsvcAlias = argVal;
-				} else if ("-wsvcconfig".Equals(pName)) {
+				} else if ("-wsvcconfig".Equals(argName)) {
 					pWsvcConfig = argVal;
 				//-------------------------------------------------
 				// local options
 				//-------------------------------------------------
-				} else if ("-viewactivityon".Equals(pName)) {
+				} else if ("-viewactivityon".Equals(argName)) {
 					// Only the exact lowercase "on" enables the flag. Any other value, "ON"
 					// included, turns it off.
 					pViewActivityOn = "on".Equals(argVal);
-				} else if ("-viewsoapon".Equals(pName)) {
+				} else if ("-viewsoapon".Equals(argName)) {
 					pViewSoapOn = "on".Equals(argVal);
 				//-------------------------------------------------
 				// trace options
 				//-------------------------------------------------
-				} else if ("-traceon".Equals(pName)) {
+				} else if ("-traceon".Equals(argName)) {
 					pTraceOn = "on".Equals(argVal);
-				} else if ("-tracehost".Equals(pName)) {
+				} else if ("-tracehost".Equals(argName)) {
 					pTraceHost = argVal;
-				} else if ("-traceport".Equals(pName)) {
+				} else if ("-traceport".Equals(argName)) {
 					// int.Parse throws on a non-numeric value. The exception is not caught here
 					// and aborts construction of the tester.
 					pTracePort = int.Parse(argVal);
-				} else if ("-tracelevel".Equals(pName)) {
+				} else if ("-tracelevel".Equals(argName)) {
 					pTraceLevel = int.Parse(argVal);
 				}
 				// A value is consumed by one option. A value with no pending name, or an unknown
 				// option name, is silently ignored.
-				pName = null;
+				argName = null;
 			}
 			if (pActivityViewerOn) {
 				pActivityViewer.traceWrite(toStringDescr());

@@ -24,9 +24,9 @@ namespace WAWSVCSERVER_TESTER_AXIS
 			pActivityViewerOn = aActivityViewer != null && aActivityViewer.isTraceOn();
 			pActivityViewer    = aActivityViewer;
 			//
-			string urlAc = aUrl + CServiceObdelixObjectList.URL_SUBPATH;
-			pServiceObdelixObjectList = new CServiceObdelixObjectList(aActivityViewer, "OAUS", urlAc, aCtx);
-			if (pActivityViewerOn) pActivityViewer.traceWrite("new COausListStub ok "+urlAc);
+			string url = aUrl + CServiceObdelixObjectList.URL_SUBPATH;
+			pServiceObdelixObjectList = new CServiceObdelixObjectList(aActivityViewer, "OAUS", url, aCtx);
+			if (pActivityViewerOn) pActivityViewer.traceWrite("new COausListStub ok "+url);
 		}
 
 		//------------------------------------------------------------------
@@ -36,10 +36,10 @@ namespace WAWSVCSERVER_TESTER_AXIS
 
 			// Sends one key at index 0, named "1". The key value may hold a pattern, as "A*" is
 			// used by the caller.
-			CServiceObdelixKeys acKeys = new CServiceObdelixKeys(1);
-			acKeys.set(0, "1", aUserKey);
+			CServiceObdelixKeys keys = new CServiceObdelixKeys(1);
+			keys.set(0, "1", aUserKey);
 			// aListSize caps the number of rows requested, for example 10 in the tester.
-			CServiceObdelixResult result = pServiceObdelixObjectList.execQuery(acKeys, aListSize);
+			CServiceObdelixResult result = pServiceObdelixObjectList.execQuery(keys, aListSize);
 
 			if (pActivityViewerOn) pActivityViewer.traceEndStep();
 			return result;
