@@ -58,8 +58,8 @@ namespace com.lornetro.wsvc
 		/// These markers must match the serialized request exactly; if they do not, the request is
 		/// sent unchanged.
 		/// </summary>
-		private	 string							TAGA = "<tns:CObdelixCallContext";
-		private	 string							TAGB = "</tns:CObdelixCallContext>";
+		private	 string							TAG_BEGIN = "<tns:CObdelixCallContext";
+		private	 string							TAG_END = "</tns:CObdelixCallContext>";
 		private	 string[]						TAGS = { "codeLang", "codeUser", "password", "poolAlias", "requestConfig"} ;
 
 		// Save the Stream representing the SOAP request or SOAP response into
@@ -192,7 +192,7 @@ namespace com.lornetro.wsvc
 		public void PostForm(SoapMessage message) 
 		{
 			StringWriter			lStream;
-			string					tmp;
+			string					lRequest;
 
 			if ( pActivityViewerOn )	pActivityViewer.traceBeginStep("PostForm");
 
@@ -201,10 +201,10 @@ namespace com.lornetro.wsvc
 			newStream.Position = 0;
 			Copy(newStream, lStream);
 			
-			tmp = PostFormCallingContext(lStream.ToString());
+			lRequest = PostFormCallingContext(lStream.ToString());
 			// The trace is masked with hidePassword; the unmasked text goes to the wire.
-			if ( pActivityViewerOn )	traceStream("SoapRequest", hidePassword(tmp));
-			Copy(tmp, oldStream);
+			if ( pActivityViewerOn )	traceStream("SoapRequest", hidePassword(lRequest));
+			Copy(lRequest, oldStream);
 
 			if ( pActivityViewerOn )	pActivityViewer.traceEndStep();
 		} // PostForm
@@ -223,21 +223,21 @@ namespace com.lornetro.wsvc
 
 			if ( pActivityViewerOn )	pActivityViewer.traceBeginStep("PostFormCallingContext");
 
-			lIdx = aStream.IndexOf(TAGA);
+			lIdx = aStream.IndexOf(TAG_BEGIN);
 			if ( lIdx > -1 ) {
 				// The search for the end tag starts after the opening marker, so only the first
 				// context block is touched; example: open at 100 and close at 400 replace chars
 				// 100 to 400 plus the close tag length.
-				lIdxB = aStream.IndexOf(TAGB, lIdx + TAGA.Length);
+				lIdxB = aStream.IndexOf(TAG_END, lIdx + TAG_BEGIN.Length);
 				if ( lIdxB > -1 ) {
-					lStrOld = aStream.Substring(lIdx, lIdxB - lIdx + TAGB.Length);
+					lStrOld = aStream.Substring(lIdx, lIdxB - lIdx + TAG_END.Length);
 					if ( pActivityViewerOn )	pActivityViewer.traceWriteDescr("OldCC", hidePassword(lStrOld));
 					lStrNew = PostFormNameSpace(lStrOld);
 					if ( pActivityViewerOn )	pActivityViewer.traceWriteDescr("NewCC", hidePassword(lStrNew));
 					lSB = new StringBuilder();
 					lSB.Append(aStream.Substring(0, lIdx));
 					lSB.Append(lStrNew);
-					lSB.Append(aStream.Substring(lIdxB +  TAGB.Length));
+					lSB.Append(aStream.Substring(lIdxB +  TAG_END.Length));
 					aStream = lSB.ToString(); 
 				}
 			}

@@ -7,18 +7,18 @@ namespace com.lornetro.wsvc {
     /// </summary>
     public class CServiceObdelixKeys {
 		private int pSize;
-		private com.lornetro.wsvc.ObdelixDomStubs.CObdelixParamKeyValue[] pCObdelixObjKeyValues;
+		private CObdelixParamKeyValue[] pCObdelixObjKeyValues;
 		
 		public CServiceObdelixKeys(int aSize) {
 			this.pSize = aSize;
-			this.pCObdelixObjKeyValues = new com.lornetro.wsvc.ObdelixDomStubs.CObdelixParamKeyValue[aSize];
+			this.pCObdelixObjKeyValues = new CObdelixParamKeyValue[aSize];
 		}
 		
 		/// <summary>
 		/// Replaces any entry at that index; aIdx must be within 0..size-1.
 		/// </summary>
 		public void set(int aIdx, string aKey, string aValue) {
-			com.lornetro.wsvc.ObdelixDomStubs.CObdelixParamKeyValue tKeyValue = new com.lornetro.wsvc.ObdelixDomStubs.CObdelixParamKeyValue();
+			CObdelixParamKeyValue tKeyValue = new CObdelixParamKeyValue();
 			tKeyValue.key= aKey;
 			tKeyValue.value= aValue;
 			this.pCObdelixObjKeyValues[aIdx] = tKeyValue;
@@ -27,7 +27,7 @@ namespace com.lornetro.wsvc {
 		/// <summary>
 		/// Slots never set remain null in the returned array, which is the internal array itself.
 		/// </summary>
-		public com.lornetro.wsvc.ObdelixDomStubs.CObdelixParamKeyValue[] getObdelixParamsKeys() {
+		public CObdelixParamKeyValue[] getObdelixParamsKeys() {
 			return this.pCObdelixObjKeyValues;
 		}
 	}

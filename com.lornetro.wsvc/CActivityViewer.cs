@@ -48,19 +48,19 @@ namespace com.lornetro.wsvc {
 			string tIdnt = new string(' ', this.pStackStepLine.Count * 2);
 			// Width left after indentation, e.g. 100 - 3 open steps * 2 = 94 characters of text
 			// per line, and never less than 1.
-			int tSizeLineTmp = System.Math.Max(1, this.pSizeLine - tIdnt.Length);
-			if (aLine.Length <= tSizeLineTmp) {
+			int tSizeMaxLine = System.Math.Max(1, this.pSizeLine - tIdnt.Length);
+			if (aLine.Length <= tSizeMaxLine) {
 				this.writeLine(tIdnt + aLine);
 			}
 			else {
 				int tLineLength = aLine.Length;
 				int tIdxStart = 0;
-				int tIdxEnd = 0;
-				// Chunks of tSizeLineTmp characters.
+				int tLength = 0;
+				// Chunks of tSizeMaxLine characters.
 				while (tIdxStart < tLineLength) {
-					tIdxEnd = tLineLength - tIdxStart > tSizeLineTmp ? tSizeLineTmp : tLineLength - tIdxStart;
-					this.writeLine(tIdnt + aLine.Substring(tIdxStart, tIdxEnd));
-					tIdxStart += tSizeLineTmp;
+					tLength = tLineLength - tIdxStart > tSizeMaxLine ? tSizeMaxLine : tLineLength - tIdxStart;
+					this.writeLine(tIdnt + aLine.Substring(tIdxStart, tLength));
+					tIdxStart += tSizeMaxLine;
 				}
 			}
 		}

@@ -7,8 +7,8 @@ namespace com.lornetro.wsvc {
     /// Copies a generated result object so it can be dumped as text; the arrays and result element
     /// are shared with the source, not cloned.
     /// </summary>
-    public class CServiceObdelixResult : com.lornetro.wsvc.ObdelixDomStubs.CObdelixResultDom {
-        public CServiceObdelixResult(com.lornetro.wsvc.ObdelixDomStubs.CObdelixResultDom aObdelixResultDom) {
+    public class CServiceObdelixResult : CObdelixResultDom {
+        public CServiceObdelixResult(CObdelixResultDom aObdelixResultDom) {
             this.messages = aObdelixResultDom.messages;
             this.resultElmt = aObdelixResultDom.resultElmt;
             this.status = aObdelixResultDom.status;
@@ -43,11 +43,11 @@ namespace com.lornetro.wsvc {
                     addDescrInSB(tSB, "ResultElmt.Type.FullName", tResultClassName);
                     if (resultElmt is XmlNode[]) {
                         XmlNode[] tResultElmtArray = (XmlNode[])resultElmt;
-                        int tResultErmtArrayLen = tResultElmtArray.Length;
-                        addDescrInSB(tSB, "XmlNode[].Length", tResultErmtArrayLen + "");
+                        int tResultElmtArrayLen = tResultElmtArray.Length;
+                        addDescrInSB(tSB, "XmlNode[].Length", tResultElmtArrayLen + "");
                         // Only the first node of the array is written out; any further nodes are
                         // counted but not shown.
-                        if (tResultErmtArrayLen > 0) {
+                        if (tResultElmtArrayLen > 0) {
                             XmlNode tXmlNode = tResultElmtArray[0];
                             tSB.Append('\n');
                             string tResultXmlStr = tXmlNode.OuterXml;
