@@ -21,10 +21,10 @@ namespace com.lornetro.tracecli {
         public CTraceCliConns(ITracer aTracer, CTraceCli aTraceCli) {
             this.pTracer = aTracer;
             this.pTraceCli = aTraceCli;
-            if (this.pTracer.traceLevelFilter(9)) {
+            if (this.pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG)) {
                 CTraceBuffer ktb = new CTraceBuffer(128).appendMethodName("<init>");
                 ktb.appendDescrRightAligned("size ", this.size(), 5);
-                this.pTracer.trace(this, 9, ktb);
+                this.pTracer.trace(this, ITracer.LEVEL_DEBUG, ktb);
             }
         }
         
@@ -34,19 +34,19 @@ namespace com.lornetro.tracecli {
             java.util.Enumeration cs = this.elements();
             int nb = 0;
             while (cs.hasMoreElements()) {
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("<li>");
                 }
                 nb++;
                 aText.append("connection [").append(nb).append(']');
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("</li>");
                 }
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("<ul>");
                 }
                 ((CTraceCliConn)cs.nextElement()).addInfos(aText, aKind);
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("</ul>");
                 }
             }
@@ -64,7 +64,7 @@ namespace com.lornetro.tracecli {
                 buf.appendMethodName("addOneConn");
                 buf.appendDescr("aHost", aHost);
                 buf.appendDescr("aPort", aPort);
-                this.pTracer.trace(this, 9, buf);
+                this.pTracer.trace(this, ITracer.LEVEL_DEBUG, buf);
                 this.pTraceCli.pushTraceBuffer(buf);
             }
             if (((aHost != null) 
@@ -101,22 +101,20 @@ namespace com.lornetro.tracecli {
         /// </summary>
         [JavaFlags(0)]
         public virtual void closeAllConns() {
-            CTraceCliConns _this = this;
             if ((this.isEmpty() == false)) {
                 java.util.Enumeration cs = this.elements();
                 while (cs.hasMoreElements()) {
-                    _this.closeOneConn(((CTraceCliConn)(cs.nextElement())));
+                    this.closeOneConn(((CTraceCliConn)(cs.nextElement())));
                 }
             }
         }
         
         [JavaFlags(0)]
         public virtual void closeOneConn(string aHost, int aPort) {
-            CTraceCliConns _this = this;
             if (((aHost != null) 
                         && (aPort > 0))) {
                 string key = CTraceCliConns.buildConnKey(aHost, aPort);
-                _this.closeOneConn(((CTraceCliConn)(this.get(key))));
+                this.closeOneConn(((CTraceCliConn)(this.get(key))));
             }
         }
         
@@ -128,7 +126,7 @@ namespace com.lornetro.tracecli {
                 CTraceBuffer buf = this.pTraceCli.popTraceBuffer();
                 buf.appendMethodName("closeOneConn");
                 buf.appendDescr("Key", ((object)aTraceCliConn != null) ? aTraceCliConn.getName() : "???");
-                this.pTracer.trace(this, 9, buf);
+                this.pTracer.trace(this, ITracer.LEVEL_DEBUG, buf);
                 this.pTraceCli.pushTraceBuffer(buf);
             }
             if ((aTraceCliConn != null)) {

@@ -107,8 +107,7 @@ namespace com.lornetro.tracecli {
                     }
                 }
             }
-            catch (java.io.IOException e) {
-                java.io.IOException ex = e;
+            catch (java.io.IOException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".run: erreur:").append(ex).ToString());
             }
             this.close();
@@ -120,26 +119,23 @@ namespace com.lornetro.tracecli {
         /// </summary>
         [JavaFlags(0)]
         public virtual bool isOpened() {
-            bool _isOpened = (this.pSocket != null);
-            return _isOpened;
+            return (this.pSocket != null);
         }
         
         [JavaFlags(0)]
         public virtual void open() {
-            CTraceCliConn _this = this;
             this.pHostInetaddress = this.verifyAddress(this.pHost);
             if ((this.pHostInetaddress != null)) {
                 try {
                     this.pSocket = new Socket(this.pHostInetaddress, this.pPort);
                     this.initBuffers();
-                    _this.initTimeOut();
+                    this.initTimeOut();
                     // The thread is started only after the socket, buffers and timeout exist,
                     // since run relies on them.
                     this.setPriority(4);
                     this.start();
                 }
-                catch (java.io.IOException e) {
-                    java.io.IOException ex = e;
+                catch (java.io.IOException ex) {
                     this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".open: erreur:").append(ex.ToString()).ToString());
                 }
             }
@@ -147,15 +143,14 @@ namespace com.lornetro.tracecli {
         
         [JavaFlags(0)]
         public virtual InetAddress verifyAddress(string aHostName) {
-            InetAddress _inetaddr = null;
+            InetAddress inetaddr = null;
             try {
-                _inetaddr = InetAddress.getByName(aHostName);
+                inetaddr = InetAddress.getByName(aHostName);
             }
-            catch (UnknownHostException e) {
-                UnknownHostException ex = e;
+            catch (UnknownHostException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".verifyAddress: getByName[").append(aHostName).append("] ").append(ex.ToString()).ToString());
             }
-            return _inetaddr;
+            return inetaddr;
         }
         
         [JavaFlags(0)]
@@ -164,8 +159,7 @@ namespace com.lornetro.tracecli {
                 this.pBufferedReader = new java.io.BufferedReader(new java.io.InputStreamReader(this.pSocket.getInputStream()));
                 this.pBufferedWriter = new java.io.BufferedWriter(new java.io.OutputStreamWriter(this.pSocket.getOutputStream()));
             }
-            catch (java.io.IOException e) {
-                java.io.IOException ex = e;
+            catch (java.io.IOException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".open: erreur:").append(ex).ToString());
             }
         }
@@ -178,8 +172,7 @@ namespace com.lornetro.tracecli {
             try {
                 this.pSocket.setSoTimeout(500);
             }
-            catch (SocketException e) {
-                SocketException ex = e;
+            catch (SocketException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".setTimeOut: erreur:").append(ex).ToString());
             }
         }
@@ -188,8 +181,7 @@ namespace com.lornetro.tracecli {
             try {
                 this.pSocket.setTcpNoDelay(true);
             }
-            catch (SocketException e) {
-                SocketException ex = e;
+            catch (SocketException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".setTcpDelay: erreur:").append(ex).ToString());
             }
         }
@@ -198,8 +190,7 @@ namespace com.lornetro.tracecli {
             try {
                 this.pSocket.setSoLinger(true, 1);
             }
-            catch (SocketException e) {
-                SocketException ex = e;
+            catch (SocketException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".setLinger: erreur:").append(ex).ToString());
             }
         }
@@ -219,7 +210,6 @@ namespace com.lornetro.tracecli {
         /// "Foo" plus hash "123456789" gives "Foo_123456789" followed by 10 spaces.
         /// </summary>
         private void addClassName(System.Object aObject) {
-            CTraceCliConn _this = this;
             int len = 0;
             this.pPrefix.append('¨');
             if ((aObject == null)) {
@@ -241,7 +231,7 @@ namespace com.lornetro.tracecli {
                         s = com.ms.vjsharp.lang.ObjectImpl.getClass(aObject).getName();
                     }
                 }
-                int lpos = s.LastIndexOf((char)46);
+                int lpos = s.LastIndexOf('.');
                 if ((lpos > -1)) {
                     s = s.Substring((lpos + 1));
                 }
@@ -262,7 +252,7 @@ namespace com.lornetro.tracecli {
                 }
             }
             if (len < CLASS_LEN) {
-                _this.addChars(' ', (CLASS_LEN - len));
+                this.addChars(' ', (CLASS_LEN - len));
             }
             this.pPrefix.append("^^");
         }
@@ -284,23 +274,22 @@ namespace com.lornetro.tracecli {
         [JavaFlags(0)]
         [MethodImpl(MethodImplOptions.Synchronized)]
         public virtual void writeMess(int aCanalId, int aLevel, char aVerbe, System.Object aObject, CTraceBuffer aLine) {
-            CTraceCliConn _this = this;
             if (this.isOpened()) {
                 this.pPrefix.delete();
                 this.pPrefix.append(aVerbe);
                 this.pPrefix.append('|').append(aCanalId);
                 this.pPrefix.append('|').append(aLevel);
-                this.pPrefix.append('|').append(_this.calcTraceTime());
+                this.pPrefix.append('|').append(this.calcTraceTime());
                 this.pPrefix.append('|');
                 if ((aVerbe == 'L')) {
-                    _this.addClassName(aObject);
+                    this.addClassName(aObject);
                 }
                 if (this.pTraceCli.isLocalTraceFileOn()) {
                     CTraceBuffer buf = this.pTraceCli.popTraceBuffer();
                     buf.appendMethodName("writeMess");
                     buf.append(this.pPrefix);
                     buf.append(aLine);
-                    this.pTracer.trace(this, 9, buf);
+                    this.pTracer.trace(this, ITracer.LEVEL_DEBUG, buf);
                     this.pTraceCli.pushTraceBuffer(buf);
                 }
                 try {
@@ -311,8 +300,7 @@ namespace com.lornetro.tracecli {
                     // waiting in the buffer.
                     this.pBufferedWriter.flush();
                 }
-                catch (java.io.IOException e) {
-                    java.io.IOException ex = e;
+                catch (java.io.IOException ex) {
                     // A write error switches the local trace file on just long enough to record
                     // it; the connection stays open.
                     this.pTraceCli.setLocalTraceFileOn(true);
@@ -340,9 +328,9 @@ namespace com.lornetro.tracecli {
         [JavaFlags(0)]
         public virtual string getInfo(int aInfoId) {
             switch (aInfoId) {
-                case 1:
+                case INFO_ADDRESS:
                     return this.getCliInetAddresssInString();
-                case 2:
+                case INFO_OPEN:
                     return com.ms.vjsharp.lang.StringImpl.valueOf(this.isOpened());
             }
             return null;
@@ -401,8 +389,7 @@ namespace com.lornetro.tracecli {
             try {
                 this.pSocket.close();
             }
-            catch (java.io.IOException e) {
-                java.io.IOException ex = e;
+            catch (java.io.IOException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".close: erreur:").append(ex).ToString());
             }
             this.pSocket = null;
@@ -413,16 +400,14 @@ namespace com.lornetro.tracecli {
         
         [JavaFlags(0)]
         public virtual void end() {
-            CTraceCliConn _this = this;
             this.pTracer.trace(this, 1, "CTraceCliConn.end: begin");
-            _this.setContinue(false);
+            this.setContinue(false);
             try {
                 if (this.isAlive()) {
                     this.join(3000);
                 }
             }
-            catch (java.lang.InterruptedException e) {
-                java.lang.InterruptedException ex = e;
+            catch (java.lang.InterruptedException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".end: erreur:").append(ex).ToString());
             }
             this.pTracer.trace(this, 1, "CTraceCliConn.end: end");
@@ -450,9 +435,9 @@ namespace com.lornetro.tracecli {
         
         [JavaFlags(0)]
         public virtual string getCliHostname() {
-            InetAddress _iadr = this.getCliInetAddresss();
-            if ((_iadr != null)) {
-                return _iadr.ToString();
+            InetAddress iadr = this.getCliInetAddresss();
+            if ((iadr != null)) {
+                return iadr.ToString();
             }
             else {
                 return null;
@@ -466,9 +451,9 @@ namespace com.lornetro.tracecli {
         
         [JavaFlags(0)]
         public virtual string getHostHostname() {
-            InetAddress _iadr = this.getHostInetAddresss();
-            if ((_iadr != null)) {
-                return _iadr.ToString();
+            InetAddress iadr = this.getHostInetAddresss();
+            if ((iadr != null)) {
+                return iadr.ToString();
             }
             else {
                 return null;

@@ -31,7 +31,7 @@ public sealed class CTracerNull : ITracer {
         
         if(!pTimerOn) {
             // pTimer holds the start time while running and the duration after stopTimer.
-            pTimer = ((System.Int64)(java.lang.System.currentTimeMillis()));
+            pTimer = java.lang.System.currentTimeMillis();
             pTimerOn = true;
             return pTimer;
         }

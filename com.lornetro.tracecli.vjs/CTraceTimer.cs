@@ -19,7 +19,7 @@ public class CTraceTimer : ITraceTimer {
     public virtual System.Boolean isStarted()
     {
         // A start tick of zero counts as not started, which is also the case after reset.
-        return pStartTick != 0 ? true : false;
+        return pStartTick != 0;
     }
     public virtual System.Boolean isSunPerfAvailable()
     {
@@ -32,15 +32,13 @@ public class CTraceTimer : ITraceTimer {
     }
     public virtual void  start()
     {
-        CTraceTimer local = this;
         // start does not clear pNbTicks, so getDuration returns the previous span until stop.
-        pStartTick = local.getHighResCounter();
+        pStartTick = getHighResCounter();
     }
     public virtual void  stop()
     {
-        CTraceTimer local = this;
         // Calling stop without start measures from zero, giving the current clock value.
-        pNbTicks = local.getHighResCounter() - pStartTick;
+        pNbTicks = getHighResCounter() - pStartTick;
     }
     [com.ms.vjsharp.cor.JavaFlagsAttribute(25)]
 public static CTraceTimer newStartedTimer()
@@ -81,7 +79,7 @@ public static CTraceTimer newStartedTimer()
             if(vendor != null && com.ms.vjsharp.lang.StringImpl.indexOf(com.ms.vjsharp.lang.StringImpl.toLowerCase(vendor), JAVA_VENDOR_SUN) > -1) {
                 System.String version = java.lang.System.getProperty(JAVA_VERSION);
                 // Plain string comparison: "1.10" sorts below "1.4." and so is rejected.
-                return (version != null && com.ms.vjsharp.lang.StringImpl.compareTo(version, JAVA_VERSION_14) >= 0 ? true : false);
+                return version != null && com.ms.vjsharp.lang.StringImpl.compareTo(version, JAVA_VERSION_14) >= 0;
             }
             else {
                 return false;

@@ -7,7 +7,7 @@ public class CTraceClock {
     public virtual System.String getSSmmmxxx()
     {
         // Microseconds here are milliseconds times 1000, so the last three digits are always 000.
-        System.String time = ((System.Object)getMicroseconds()).ToString();
+        System.String time = getMicroseconds().ToString();
         System.Int32 iLen = com.ms.vjsharp.lang.StringImpl.length(time);
         // Values under seven digits are returned unformatted.
         if(iLen < 7) {
@@ -16,15 +16,15 @@ public class CTraceClock {
         java.lang.StringBuffer sb = new java.lang.StringBuffer(32);
         // Seconds part, e.g. 12345678000 gives seconds "12345"; padNumInSB keeps only its last
         // two characters, "45".
-        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(0)), ((System.Int32)(iLen - 6))), ((System.Int32)(2)));
+        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, 0, iLen - 6), 2);
         sb.append('"');
-        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(iLen - 6)), ((System.Int32)(iLen - 3))), ((System.Int32)(3)));
+        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, iLen - 6, iLen - 3), 3);
         sb.append('.');
-        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, ((System.Int32)(iLen - 3))), ((System.Int32)(3)));
+        padNumInSB(sb, com.ms.vjsharp.lang.StringImpl.substring(time, iLen - 3), 3);
         return sb.ToString();
     }
     private static java.lang.StringBuffer padNumInSB(java.lang.StringBuffer aSB, System.Int32 aValue, System.Int32 aLen) {
-        return padNumInSB(aSB, ((System.Object)aValue).ToString(), aLen);
+        return padNumInSB(aSB, aValue.ToString(), aLen);
     }
     /// <summary>
     /// Shorter values are left-padded with zeros; longer ones keep their trailing aLen
@@ -35,7 +35,7 @@ public class CTraceClock {
         if(lActual < aLen) {
             System.Int32 t = aLen - lActual;
             {
-                for(System.Int32 i = 0, _n1 = t; i<_n1; i++) {
+                for(System.Int32 i = 0; i<t; i++) {
                     aSB.append('0');
                 }
             }
@@ -44,7 +44,7 @@ public class CTraceClock {
         else if(lActual > aLen) {
             {
                 for(System.Int32 i = lActual - aLen; i<lActual; i++) {
-                    aSB.append(com.ms.vjsharp.lang.StringImpl.charAt(aValue, ((System.Int32)(i))));
+                    aSB.append(com.ms.vjsharp.lang.StringImpl.charAt(aValue, i));
                 }
             }
         }

@@ -45,11 +45,9 @@ namespace com.lornetro.tracecli {
             this.setLevel(aLevel);
             this.pViewer = aViewer;
             this.pBufferSize = aBufferSize;
-            CTraceCliChanel _this = this;
-            CTraceCliChanel _local = this;
             // The channel id is the identity hash of this object, so two channels with the same
             // name still get distinct ids.
-            _this.pCanalID = com.ms.vjsharp.lang.ObjectImpl.hashCode(_local);
+            this.pCanalID = com.ms.vjsharp.lang.ObjectImpl.hashCode(this);
         }
         
         /// <summary>
@@ -68,9 +66,9 @@ namespace com.lornetro.tracecli {
         /// a name with no underscore is returned whole.
         /// </summary>
         public virtual string getCanalPrefixName() {
-            int _indexOf = this.pCanalName.IndexOf((char)95);
-            if ((_indexOf > -1)) {
-                return this.pCanalName.Substring(0, _indexOf);
+            int idx = this.pCanalName.IndexOf('_');
+            if ((idx > -1)) {
+                return this.pCanalName.Substring(0, idx);
             }
             else {
                 return this.pCanalName;
@@ -108,11 +106,11 @@ namespace com.lornetro.tracecli {
         /// </summary>
         public virtual string getInfo(int aInfoId) {
             switch (aInfoId) {
-                case 1:
+                case INFO_ID:
                     return this.pCanalName;
-                case 2:
+                case INFO_LEVEL:
                     return com.ms.vjsharp.lang.StringImpl.valueOf(this.pLevel);
-                case 3:
+                case INFO_OPEN:
                     return com.ms.vjsharp.lang.StringImpl.valueOf(this.pOpened);
             }
             return null;
@@ -168,9 +166,8 @@ namespace com.lornetro.tracecli {
 
         [Obsolete]
         public virtual void addTrame(int aLevel, string aString) {
-            CTraceCliChanel _this = this;
             if (this.levelFilter(aLevel)) {
-                _this.sendMessSecure(this.pCanalID, aLevel, 'B', null, new CTraceBuffer(aString));
+                this.sendMessSecure(this.pCanalID, aLevel, 'B', null, new CTraceBuffer(aString));
             }
         }
         
@@ -187,7 +184,7 @@ namespace com.lornetro.tracecli {
         /// would split the line on the wire; it is reported to the local trace but still sent.
         /// </summary>
         private void sendMess(int aCanalId, int aLevel, char aVerbe, CTraceBuffer aLine) {
-            int pos = aLine.indexOf((char)10);
+            int pos = aLine.indexOf('\n');
             if ((pos > -1)) {
                 // The local trace file is switched on only around this error report, then off
                 // again.
@@ -229,7 +226,6 @@ namespace com.lornetro.tracecli {
         /// client|name|id|viewer|channel count.
         /// </summary>
         public virtual void openCanal() {
-            CTraceCliChanel _this = this;
             if ((this.pTraceCli.hasConnOpened() && (!this.pOpened))) {
                 CTraceBuffer buf = new CTraceBuffer(128);
                 buf.append(this.pTraceCli.getClientName());
@@ -239,8 +235,8 @@ namespace com.lornetro.tracecli {
                 buf.append('|').append(this.pTraceCli.getNbChanels());
                 // The flag is set after sending, so the 'O' message goes out whatever the level
                 // filter says.
-                _this.sendMess(this.pCanalID, 1, 'O', buf);
-                _this.setOpened(true);
+                this.sendMess(this.pCanalID, 1, 'O', buf);
+                this.setOpened(true);
             }
         }
         
@@ -249,13 +245,12 @@ namespace com.lornetro.tracecli {
         /// channel is removed.
         /// </summary>
         public virtual void closeCanal() {
-            CTraceCliChanel _this = this;
             if (this.pOpened) {
                 CTraceBuffer buf = new CTraceBuffer(128);
                 buf.append(this.pCanalID);
                 buf.append('|');
                 buf.append((this.pTraceCli.getNbChanels() - 1));
-                _this.sendMess(this.pCanalID, 1, 'C', buf);
+                this.sendMess(this.pCanalID, 1, 'C', buf);
                 this.pOpened = false;
             }
         }
@@ -265,69 +260,58 @@ namespace com.lornetro.tracecli {
         /// connections even when the channel is closed.
         /// </summary>
         public virtual void trace(System.Object aObj, java.lang.Throwable e) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', aObj, _this.traceFormatException(null, e));
+            this.sendMessSecure(this.pCanalID, 0, 'L', aObj, this.traceFormatException(null, e));
         }
         
         public virtual void trace(System.Object aObj, string aS, java.lang.Throwable e) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', aObj, _this.traceFormatException(aS, e));
+            this.sendMessSecure(this.pCanalID, 0, 'L', aObj, this.traceFormatException(aS, e));
         }
         
         public virtual void trace(System.Object aObj, java.lang.StringBuffer aSB, java.lang.Throwable e) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', aObj, _this.traceFormatException(aSB.ToString(), e));
+            this.sendMessSecure(this.pCanalID, 0, 'L', aObj, this.traceFormatException(aSB.ToString(), e));
         }
         
         public virtual void trace(System.Object aObj, CTraceBuffer aTB, java.lang.Throwable e) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', aObj, _this.traceFormatException(aTB.ToString(), e));
+            this.sendMessSecure(this.pCanalID, 0, 'L', aObj, this.traceFormatException(aTB.ToString(), e));
         }
         
         /// <summary>
         /// Overloads without a level also send at level 0 with no filter.
         /// </summary>
         public virtual void trace(string aS) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', null, new CTraceBuffer(aS));
+            this.sendMessSecure(this.pCanalID, 0, 'L', null, new CTraceBuffer(aS));
         }
         
         public virtual void trace(java.lang.StringBuffer aSB) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', null, new CTraceBuffer(aSB.ToString()));
+            this.sendMessSecure(this.pCanalID, 0, 'L', null, new CTraceBuffer(aSB.ToString()));
         }
         
         public virtual void trace(System.Object aObj, string aS) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', aObj, new CTraceBuffer(aS));
+            this.sendMessSecure(this.pCanalID, 0, 'L', aObj, new CTraceBuffer(aS));
         }
         
         public virtual void trace(System.Object aObj, java.lang.StringBuffer aSB) {
-            CTraceCliChanel _this = this;
-            _this.sendMessSecure(this.pCanalID, 0, 'L', aObj, new CTraceBuffer(aSB.ToString()));
+            this.sendMessSecure(this.pCanalID, 0, 'L', aObj, new CTraceBuffer(aSB.ToString()));
         }
         
         /// <summary>
         /// Overloads with a level apply levelFilter first.
         /// </summary>
         public virtual void trace(System.Object aObj, int aLevel, string aS) {
-            CTraceCliChanel _this = this;
             if (this.levelFilter(aLevel)) {
-                _this.sendMessSecure(this.pCanalID, aLevel, 'L', aObj, new CTraceBuffer(aS));
+                this.sendMessSecure(this.pCanalID, aLevel, 'L', aObj, new CTraceBuffer(aS));
             }
         }
         
         public virtual void trace(System.Object aObj, int aLevel, java.lang.StringBuffer aSB) {
-            CTraceCliChanel _this = this;
             if (this.levelFilter(aLevel)) {
-                _this.sendMessSecure(this.pCanalID, aLevel, 'L', aObj, new CTraceBuffer(aSB.ToString()));
+                this.sendMessSecure(this.pCanalID, aLevel, 'L', aObj, new CTraceBuffer(aSB.ToString()));
             }
         }
         
         public virtual void trace(System.Object aObj, int aLevel, CTraceBuffer aST) {
-            CTraceCliChanel _this = this;
             if (this.levelFilter(aLevel)) {
-                _this.sendMessSecure(this.pCanalID, aLevel, 'L', aObj, aST);
+                this.sendMessSecure(this.pCanalID, aLevel, 'L', aObj, aST);
             }
         }
         

@@ -12,9 +12,8 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
     public virtual void  storeWaitedReply(System.String aMessageWait)
     {
         
-        CTraceCliTimeAdjust local = this;
         setBufferMess(aMessageWait);
-        local.stopWaiting();
+        stopWaiting();
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     private  void  initBufferMess()
@@ -38,7 +37,7 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
     {
         
         // Non-null means a reply arrived, even an empty one.
-        return ( pMessageWait == null ? false : true );
+        return pMessageWait != null;
     }
     [MethodImpl(MethodImplOptions.Synchronized)]
     private  void  stopWaiting()
@@ -51,32 +50,30 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
     private  System.String  waitForReply()
     {
         
-        CTraceCliTimeAdjust local = this;
         try {
             // Waits at most 10000 ms, unless the reply came before the wait; on timeout or
             // interruption the buffer stays null and the caller maps that to an empty string.
-            if(!local.hasBufferMess()) {
-                com.ms.vjsharp.lang.ObjectImpl.wait(this, ((System.Int64)(10000)));
+            if(!hasBufferMess()) {
+                com.ms.vjsharp.lang.ObjectImpl.wait(this, 10000);
             }
         }
         catch (java.lang.InterruptedException e) {
             
         }
-        return local.getBufferMess();
+        return getBufferMess();
     }
     private  System.String  askRefTime()
     {
         
-        CTraceCliTimeAdjust local = this;
         System.String resultat = "";
-        local.initBufferMess();
+        initBufferMess();
         // Registered before the request is written so a fast reply cannot arrive with no waiter to
         // receive it.
-        pConn.registerWaiter(((com.lornetro.tracecli.CTraceCliWaiter)(object)this));
+        pConn.registerWaiter(this);
         // Message type 'I' asks the server for its reference time; the empty buffer carries no
         // payload.
-        pConn.writeMess(((System.Int32)(0)), ((System.Int32)(0)), 'I', null, new CTraceBuffer());
-        resultat = local.waitForReply();
+        pConn.writeMess(0, 0, 'I', null, new CTraceBuffer());
+        resultat = waitForReply();
         pConn.unregisterWaiter();
         // A timed-out request yields an empty string rather than null.
         if(resultat == null) {
@@ -87,29 +84,28 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
     private  void  calcAdjustTime()
     {
         
-        CTraceCliTimeAdjust local = this;
         
-        System.Int64 dist = ((System.Int64)(0));
-        System.Int64 dref = ((System.Int64)(0));
-        System.Int64 minDist = ((System.Int64)(0));
-        System.Int64 maxDist = ((System.Int64)(0));
-        System.Int64 minDref = ((System.Int64)(0));
-        System.Int64 maxDref = ((System.Int64)(0));
-        System.Int64 aAdjTime = ((System.Int64)(0));
-        System.Int64 lBefore = ((System.Int64)(0));
-        System.Int64 lTime = ((System.Int64)(0));
-        System.Int64 lAfter = ((System.Int64)(0));
+        System.Int64 dist = 0;
+        System.Int64 dref = 0;
+        System.Int64 minDist = 0;
+        System.Int64 maxDist = 0;
+        System.Int64 minDref = 0;
+        System.Int64 maxDref = 0;
+        System.Int64 aAdjTime = 0;
+        System.Int64 lBefore = 0;
+        System.Int64 lTime = 0;
+        System.Int64 lAfter = 0;
         
         System.String lRefTime = null;
         
         {
             // Ten rounds; only the best values across rounds are kept, so one slow round does not
             // spoil the estimate.
-            for(System.Int32 i = 0, _n1 = 10; i<_n1; i++) {
+            for(System.Int32 i = 0; i<10; i++) {
                 lBefore = new java.util.Date().getTime();
-                lRefTime = local.askRefTime();
+                lRefTime = askRefTime();
                 lAfter = new java.util.Date().getTime();
-                lTime = local.getTimeFromString(lRefTime);
+                lTime = getTimeFromString(lRefTime);
                 
                 // Round-trip time seen by the client, in milliseconds.
                 dist = lAfter - lBefore;
@@ -119,16 +115,16 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
                 
                 // Zero doubles as "not yet set", so a measured value of exactly zero is replaced
                 // by the next round's value.
-                if(minDist == ((System.Int64)(0)) || java.lang.Math.abs(minDist) > java.lang.Math.abs(dist)) {
+                if(minDist == 0 || java.lang.Math.abs(minDist) > java.lang.Math.abs(dist)) {
                     minDist = dist;
                 }
-                if(maxDist == ((System.Int64)(0)) || java.lang.Math.abs(maxDist) < java.lang.Math.abs(dist)) {
+                if(maxDist == 0 || java.lang.Math.abs(maxDist) < java.lang.Math.abs(dist)) {
                     maxDist = dist;
                 }
-                if(minDref == ((System.Int64)(0)) || java.lang.Math.abs(minDref) > java.lang.Math.abs(dref)) {
+                if(minDref == 0 || java.lang.Math.abs(minDref) > java.lang.Math.abs(dref)) {
                     minDref = dref;
                 }
-                if(maxDref == ((System.Int64)(0)) || java.lang.Math.abs(maxDref) < java.lang.Math.abs(dref)) {
+                if(maxDref == 0 || java.lang.Math.abs(maxDref) < java.lang.Math.abs(dref)) {
                     maxDref = dref;
                 }
                 // Offset estimate, e.g. minDref 250 and maxDist 40 give 210. It uses the smallest
@@ -136,7 +132,7 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
                 aAdjTime = minDref - maxDist;
                 // Keeps the estimate closest to zero across rounds; zero again means unset, so a
                 // true zero offset is overwritten later.
-                if(pAdjustTime == ((System.Int64)(0)) || java.lang.Math.abs(pAdjustTime) > java.lang.Math.abs(aAdjTime)) {
+                if(pAdjustTime == 0 || java.lang.Math.abs(pAdjustTime) > java.lang.Math.abs(aAdjTime)) {
                     pAdjustTime = aAdjTime;
                 }
                 // Logs the result
@@ -146,7 +142,7 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
                 tbStep.append(" Ref[").append(longTime2string(lTime)).append(']');
                 tbStep.append(" D[").append(dref).append(']');
                 // Type 'L' sends one log line per round to the server.
-                pConn.writeMess(((System.Int32)(0)), ((System.Int32)(0)), 'L', this, tbStep);
+                pConn.writeMess(0, 0, 'L', this, tbStep);
             }
         }
         CTraceBuffer tb = new CTraceBuffer(256);
@@ -156,13 +152,13 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
         tb.append('|').append(minDref);
         tb.append('|').append(maxDref);
         // Type 'F' sends the final result as offset|minDist|maxDist|minDref|maxDref.
-        pConn.writeMess(((System.Int32)(0)), ((System.Int32)(0)), 'F', null, tb);
+        pConn.writeMess(0, 0, 'F', null, tb);
     }
     [com.ms.vjsharp.cor.JavaFlagsAttribute(0)]
     public CTraceCliTimeAdjust(CTraceCliConn aConn) : base() {
         pMessageWait = null;
         pConn = aConn;
-        pAdjustTime = ((System.Int64)(0));
+        pAdjustTime = 0;
     }
     private static System.String longTime2string(System.Int64 aTime) {
         // Format the time
@@ -171,11 +167,11 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
         java.lang.StringBuffer strTime = new java.lang.StringBuffer(9);
         // Only minutes, seconds and milliseconds are shown, as mm:ss:mmm; hours and date are
         // dropped.
-        strTime.append(stripNumString(calendar.get(java.util.Calendar.MINUTE), ((System.Int32)(2))));
+        strTime.append(stripNumString(calendar.get(java.util.Calendar.MINUTE), 2));
         strTime.append(':');
-        strTime.append(stripNumString(calendar.get(java.util.Calendar.SECOND), ((System.Int32)(2))));
+        strTime.append(stripNumString(calendar.get(java.util.Calendar.SECOND), 2));
         strTime.append(':');
-        strTime.append(stripNumString(calendar.get(java.util.Calendar.MILLISECOND), ((System.Int32)(3))));
+        strTime.append(stripNumString(calendar.get(java.util.Calendar.MILLISECOND), 3));
         return strTime.ToString();
     }
     
@@ -183,13 +179,13 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
     public static System.String stripNumString(System.Int32 aValue, System.Int32 aLong) {
         // Left-pads with zeros and keeps the last aLong digits, e.g. (7, 2) gives "07" and (1234,
         // 3) gives "234".
-        System.String s = ((System.Object)aValue).ToString();
+        System.String s = aValue.ToString();
         if(com.ms.vjsharp.lang.StringImpl.length(s) < aLong) {
             // Ten zeros is enough padding only when aLong is at most ten plus the digit count.
             s = "0000000000" + s;
         }
         if(com.ms.vjsharp.lang.StringImpl.length(s) > aLong) {
-            s = com.ms.vjsharp.lang.StringImpl.substring(s, ((System.Int32)(com.ms.vjsharp.lang.StringImpl.length(s) - aLong)));
+            s = com.ms.vjsharp.lang.StringImpl.substring(s, com.ms.vjsharp.lang.StringImpl.length(s) - aLong);
         }
         return s;
     }

@@ -17,10 +17,10 @@ namespace com.lornetro.tracecli {
         public CTraceCliChanels(ITracer aTracer, CTraceCli aTraceCli) {
             this.pTracer = aTracer;
             this.pTraceCli = aTraceCli;
-            if (this.pTracer.traceLevelFilter(9)) {
+            if (this.pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG)) {
                 CTraceBuffer ktb = new CTraceBuffer(128).appendMethodName("<init>");
                 ktb.appendDescrRightAligned("size ", this.size(), 5);
-                this.pTracer.trace(this, 9, ktb);
+                this.pTracer.trace(this, ITracer.LEVEL_DEBUG, ktb);
             }
         }
         
@@ -34,19 +34,19 @@ namespace com.lornetro.tracecli {
             java.util.Enumeration cs = this.elements();
             int nb = 0;
             while (cs.hasMoreElements()) {
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("<li>");
                 }
                 nb++;
                 aText.append("Chanel [").append(nb).append(']');
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("</li>");
                 }
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("<ul>");
                 }
                 ((CTraceCliChanel)cs.nextElement()).addInfos(aText, aKind);
-                if ((aKind == 2)) {
+                if ((aKind == CTraceCli.INFOS_HTML)) {
                     aText.append("</ul>");
                 }
             }

@@ -13,7 +13,7 @@ public virtual bool isTraceFileOn() {
     }
     public override bool traceLevelFilter(System.Int32 aLevel) {
         // With the file on, every level passes, whatever the base filter decides.
-        return pTraceFileOn || base.traceLevelFilter(aLevel) ? true : false;
+        return pTraceFileOn || base.traceLevelFilter(aLevel);
     }
     /// <summary>
     /// Example name: TRACECLI_abc_2004_10_22_16-57-42.txt; the month is 0-based in Calendar, hence
@@ -27,17 +27,17 @@ public virtual bool isTraceFileOn() {
         strDateFile.append('_');
         strDateFile.append(aFileId);
         strDateFile.append('_');
-        strDateFile.append(formatNum(calendar.get(java.util.Calendar.YEAR), ((System.Int32)(4))));
+        strDateFile.append(formatNum(calendar.get(java.util.Calendar.YEAR), 4));
         strDateFile.append('_');
-        strDateFile.append(formatNum(calendar.get(java.util.Calendar.MONTH) + 1, ((System.Int32)(2))));
+        strDateFile.append(formatNum(calendar.get(java.util.Calendar.MONTH) + 1, 2));
         strDateFile.append('_');
-        strDateFile.append(formatNum(calendar.get(java.util.Calendar.DAY_OF_MONTH), ((System.Int32)(2))));
+        strDateFile.append(formatNum(calendar.get(java.util.Calendar.DAY_OF_MONTH), 2));
         strDateFile.append('_');
-        strDateFile.append(formatNum(calendar.get(java.util.Calendar.HOUR_OF_DAY), ((System.Int32)(2))));
+        strDateFile.append(formatNum(calendar.get(java.util.Calendar.HOUR_OF_DAY), 2));
         strDateFile.append('-');
-        strDateFile.append(formatNum(calendar.get(java.util.Calendar.MINUTE), ((System.Int32)(2))));
+        strDateFile.append(formatNum(calendar.get(java.util.Calendar.MINUTE), 2));
         strDateFile.append('-');
-        strDateFile.append(formatNum(calendar.get(java.util.Calendar.SECOND), ((System.Int32)(2))));
+        strDateFile.append(formatNum(calendar.get(java.util.Calendar.SECOND), 2));
         strDateFile.append(FILE_NAME_SUFFIX);
         return strDateFile.ToString();
     }
@@ -46,7 +46,6 @@ public virtual bool isTraceFileOn() {
     /// tracing turns itself off.
     /// </summary>
     private System.String buildFilePath() {
-        CTracerLocal local = this;
         java.lang.StringBuffer strFullPath = new java.lang.StringBuffer(128);
         strFullPath.append(TEMP_PATH);
         strFullPath.append(java.io.File.separatorChar);
@@ -54,7 +53,7 @@ public virtual bool isTraceFileOn() {
         strFullPath.append(java.io.File.separatorChar);
         strFullPath.append(SUB_PATH_2);
         strFullPath.append(java.io.File.separatorChar);
-        strFullPath.append(local.buildFileName(pFileId));
+        strFullPath.append(buildFileName(pFileId));
         return strFullPath.ToString();
     }
     [com.ms.vjsharp.cor.JavaFlagsAttribute(0)]
@@ -64,11 +63,11 @@ public virtual void  traceInFile(System.SByte[] aPrefix, System.SByte[] aLine)
         try {
             // Seeks to the end before every write so existing content is appended to, never
             // overwritten.
-            pRAF.seek(((System.Int64)(pRAF.length())));
+            pRAF.seek(pRAF.length());
             pRAF.write(aPrefix);
             pRAF.write(aLine);
             // Lines end with a bare LF; the CR constant is not used.
-            pRAF.write(((System.Int32)(0x0A)));
+            pRAF.write(LF);
         }
         catch (System.Exception e) {
             java.lang.Throwable t = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(e);
@@ -103,14 +102,13 @@ public virtual void  setTraceFileOn()
 public virtual void  setTraceFileOn(bool aTraceFileOn)
     {
         
-        CTracerLocal local = this;
         // The flag is set first, then rolled back in the catch if opening the file fails.
         pTraceFileOn = aTraceFileOn;
         try {
             if(pTraceFileOn) {
                 // Reuses an open file, so a second on call keeps the same file name.
                 if(pRAF == null) {
-                    pRAF = new java.io.RandomAccessFile(new java.io.File(local.buildFilePath()), "rw");
+                    pRAF = new java.io.RandomAccessFile(new java.io.File(buildFilePath()), "rw");
                 }
             }
             else {
@@ -146,9 +144,9 @@ public virtual void  setTraceFileOn(bool aTraceFileOn)
 
     private const System.String TEMP_PATH = "C:\\TEMP";
 
-    private const System.SByte OA = ((System.SByte)(0x0A));
+    private const System.SByte LF = 0x0A;
 
-    private const System.SByte OD = ((System.SByte)(0x0D));
+    private const System.SByte CR = 0x0D;
 
     private System.String pFileId;
 
