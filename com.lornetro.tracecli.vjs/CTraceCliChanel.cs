@@ -66,7 +66,7 @@ namespace com.lornetro.tracecli {
         /// a name with no underscore is returned whole.
         /// </summary>
         public virtual string getCanalPrefixName() {
-            int idx = this.pCanalName.IndexOf('_');
+            int idx = this.pCanalName.IndexOf(CTraceCli.CANAL_PREFIX_SEPARATOR);
             if ((idx > -1)) {
                 return this.pCanalName.Substring(0, idx);
             }

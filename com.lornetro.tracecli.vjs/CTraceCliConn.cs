@@ -170,7 +170,7 @@ namespace com.lornetro.tracecli {
         /// </summary>
         private void initTimeOut() {
             try {
-                this.pSocket.setSoTimeout(500);
+                this.pSocket.setSoTimeout(CTraceCli.TIMEOUT_SOCKET);
             }
             catch (SocketException ex) {
                 this.pTracer.trace(this, 0, new java.lang.StringBuffer().append(".setTimeOut: erreur:").append(ex).ToString());

@@ -101,7 +101,7 @@ public partial class CTraceCliTimeAdjust : java.lang.Thread, com.lornetro.tracec
         {
             // Ten rounds; only the best values across rounds are kept, so one slow round does not
             // spoil the estimate.
-            for(System.Int32 i = 0; i<10; i++) {
+            for(System.Int32 i = 0; i<CTraceCli.NB_ASK_TIME_REF; i++) {
                 lBefore = new java.util.Date().getTime();
                 lRefTime = askRefTime();
                 lAfter = new java.util.Date().getTime();

@@ -22,7 +22,7 @@ public class CTraceBuffers : Stack
     /// <param name="aTracer">Le tracer associé</param>
     public CTraceBuffers(ITracer aTracer)
     {
-        // The tracer is only used to ask traceLevelFilter(9) and to send the level-9
+        // The tracer is only used to ask traceLevelFilter(ITracer.LEVEL_DEBUG) and to send the level-9
         // self-diagnostics below; it must be non-null because the constructor calls it at once.
         pTracer = aTracer;
 
@@ -34,12 +34,12 @@ public class CTraceBuffers : Stack
 
         // The diagnostic is built only when level 9 passes, so an inactive tracer pays nothing
         // beyond the four pushes.
-        if (pTracer.traceLevelFilter(9))
+        if (pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG))
         {
             CTraceBuffer wTraceBuffer;
             wTraceBuffer = new CTraceBuffer(128).appendMethodName("<init>");
             wTraceBuffer.appendDescrRightAligned("size ", size(), 5);
-            pTracer.trace(this, 9, wTraceBuffer);
+            pTracer.trace(this, ITracer.LEVEL_DEBUG, wTraceBuffer);
         }
     }
 
@@ -53,25 +53,25 @@ public class CTraceBuffers : Stack
         // the pool only when the caller pushes it back, so the pool can grow past four.
         if (size() == 0)
         {
-            if (pTracer.traceLevelFilter(9))
+            if (pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG))
             {
                 CTraceBuffer wTraceBuffer;
                 wTraceBuffer = new CTraceBuffer(128).appendMethodName("popTraceBuffer");
                 wTraceBuffer.appendDescrRightAligned("size before pop", size(), 5);
                 wTraceBuffer.appendDescrRightAligned("instanciate a new buffer ! BufferLength", 1024, 5);
-                pTracer.trace(this, 9, wTraceBuffer);
+                pTracer.trace(this, ITracer.LEVEL_DEBUG, wTraceBuffer);
             }
 
             return new CTraceBuffer(1024);
         }
 
-        if (pTracer.traceLevelFilter(9))
+        if (pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG))
         {
             CTraceBuffer wTraceBuffer;
             wTraceBuffer = new CTraceBuffer(128).appendMethodName("popTraceBuffer");
             wTraceBuffer.appendDescrRightAligned("size before pop", size(), 5);
             wTraceBuffer.append(" get an existing TraceBuffer");
-            pTracer.trace(this, 9, wTraceBuffer);
+            pTracer.trace(this, ITracer.LEVEL_DEBUG, wTraceBuffer);
         }
 
         // Buffers come back in last-in, first-out order; the caller owns the buffer until it hands
@@ -91,14 +91,14 @@ public class CTraceBuffers : Stack
         // length for the diagnostic, e.g. 37 before and 0 after.
         aTraceBuffer.delete();
         this.push(aTraceBuffer);
-        if (pTracer.traceLevelFilter(9))
+        if (pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG))
         {
             CTraceBuffer wTraceBuffer;
             wTraceBuffer = new CTraceBuffer(128).appendMethodName("pushTraceBuffer");
             wTraceBuffer.appendDescrRightAligned("wOldLength", wOldLength, 5);
             wTraceBuffer.appendDescrRightAligned("Length after delete", aTraceBuffer.length(), 5);
             wTraceBuffer.appendDescrRightAligned("size after push", size(), 5);
-            pTracer.trace(this, 9, wTraceBuffer);
+            pTracer.trace(this, ITracer.LEVEL_DEBUG, wTraceBuffer);
         }
     }
 }

@@ -22,11 +22,11 @@ namespace com.lornetro.tracecli
 			
 			pTracer    = aTracer;
 			pTraceCli  = aTraceCli;
-			if(pTracer.traceLevelFilter(9))
+			if(pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG))
 			{
 				lTraceBuffer = new CTraceBuffer(128).appendMethodName("<init>");
 				lTraceBuffer.appendDescrRightAligned("size ",size(),5);
-				pTracer.trace(this,9,lTraceBuffer);
+				pTracer.trace(this,ITracer.LEVEL_DEBUG,lTraceBuffer);
 			}
 		}
 		
@@ -40,13 +40,13 @@ namespace com.lornetro.tracecli
 			int lCount = 0;
 			while(lEnum.hasMoreElements())
 			{
-				if(aKind == 2) aText.append("<li>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("<li>");
 				lCount++;
 				aText.append("connection ["+lCount+"]");
-				if(aKind == 2) aText.append("</li>");
-				if(aKind == 2) aText.append("<ul>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("</li>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("<ul>");
 				((CTraceCliConn) lEnum.nextElement()).addInfos(aText,aKind);
-				if(aKind == 2) aText.append("</ul>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("</ul>");
 			}
 			return aText;
 		}
@@ -60,7 +60,7 @@ namespace com.lornetro.tracecli
 				lTraceBuffer.appendMethodName("addOneConn");
 				lTraceBuffer.appendDescr("aHost",aHost);
 				lTraceBuffer.appendDescr("aPort",aPort);
-				pTracer.trace(this,9,lTraceBuffer);
+				pTracer.trace(this,ITracer.LEVEL_DEBUG,lTraceBuffer);
 				pTraceCli.pushTraceBuffer(lTraceBuffer);
 			}
 			// Null hosts, non-positive ports and already-known host:port keys are ignored.
@@ -121,7 +121,7 @@ namespace com.lornetro.tracecli
 				CTraceBuffer lTraceBuffer = pTraceCli.popTraceBuffer();
 				lTraceBuffer.appendMethodName("closeOneConn");
 				lTraceBuffer.appendDescr("Key",aTraceCliConn == null?"???":aTraceCliConn.getName());
-				pTracer.trace(this,9,lTraceBuffer);
+				pTracer.trace(this,ITracer.LEVEL_DEBUG,lTraceBuffer);
 				pTraceCli.pushTraceBuffer(lTraceBuffer);
 			}
 			if (aTraceCliConn != null)

@@ -90,7 +90,7 @@ public abstract class CAbstractTracer : com.lornetro.tracecli.ITracer
     {
         // A second start while running returns -1 and keeps the original start time.
         if ((pTimerOn == false)) {
-            pTimer = ((double)(java.lang.System.currentTimeMillis()));
+            pTimer = java.lang.System.currentTimeMillis();
             pTimerOn = true;
             return pTimer;
         }
@@ -101,7 +101,7 @@ public abstract class CAbstractTracer : com.lornetro.tracecli.ITracer
         if (pTimerOn) {
             // pTimer holds the start time while running and is replaced by the elapsed
             // milliseconds here, so one field serves both roles.
-            pTimer = (((double)(java.lang.System.currentTimeMillis())) - pTimer);
+            pTimer = (java.lang.System.currentTimeMillis() - pTimer);
             pTimerOn = false;
             return pTimer;
         }

@@ -392,7 +392,7 @@ public virtual CTraceCliChanel getDefaultChanel()
 	// Reached also when a default channel exists but no connection is open; the local trace is
 	// written only when there is no channel at all.
 	if(pDefaultCanal == (CTraceCliChanel) null)
-		pTraceLocal.trace(this, 9, ".addTextInChanel: no default canal !");
+		pTraceLocal.trace(this, ITracer.LEVEL_DEBUG, ".addTextInChanel: no default canal !");
 
 	return (CTraceCliChanel) null;
 }
@@ -722,7 +722,7 @@ public virtual CTraceCliChanel newChanel(bool aCanalOpen, string aCanalName, int
 		wTB.appendDescr("InstanceId", pInstanceId);
 		wTB.appendDescr("ClientOn", isTraceOn());
 
-		getLocalTracer().trace(this, 9, wTB);
+		getLocalTracer().trace(this, ITracer.LEVEL_DEBUG, wTB);
 
 		pushTraceBuffer(wTB);
 	}

@@ -17,11 +17,11 @@ namespace com.lornetro.tracecli
 			
 			pTracer    = aTracer;
 			pTraceCli  = aTraceCli;
-			if(pTracer.traceLevelFilter(9))
+			if(pTracer.traceLevelFilter(ITracer.LEVEL_DEBUG))
 			{
 				lTraceBuffer = new CTraceBuffer(128).appendMethodName("<init>");
 				lTraceBuffer.appendDescrRightAligned("size ",size(),5);
-				pTracer.trace(this,9,lTraceBuffer);
+				pTracer.trace(this,ITracer.LEVEL_DEBUG,lTraceBuffer);
 			}
 		}
 
@@ -35,13 +35,13 @@ namespace com.lornetro.tracecli
 			int lCount = 0;
 			while(lEnum.hasMoreElements())
 			{
-				if(aKind == 2) aText.append("<li>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("<li>");
 				lCount++;
 				aText.append("Chanel ["+lCount+"]");
-				if(aKind == 2) aText.append("</li>");
-				if(aKind == 2) aText.append("<ul>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("</li>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("<ul>");
 				((CTraceCliChanel) lEnum.nextElement()).addInfos(aText,aKind);
-				if(aKind == 2) aText.append("</ul>");
+				if(aKind == CTraceCli.INFOS_HTML) aText.append("</ul>");
 			}
 			return aText;
 		}

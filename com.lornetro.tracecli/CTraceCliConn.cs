@@ -161,7 +161,7 @@ namespace com.lornetro.tracecli
 			{
 				// Reads time out after 500 ms, so a blocked read returns periodically and the
 				// reader can see the stop flag.
-				pSocket.setSoTimeout(500);
+				pSocket.setSoTimeout(CTraceCli.TIMEOUT_SOCKET);
 			}
 			catch(java.net.SocketException e)
 			{
@@ -275,7 +275,7 @@ namespace com.lornetro.tracecli
 					lTraceBuffer.appendMethodName("writeMess");
 					lTraceBuffer.append((object) pPrefix);
 					lTraceBuffer.append((object) aLine);
-					pTracer.trace(this,9,lTraceBuffer);
+					pTracer.trace(this,ITracer.LEVEL_DEBUG,lTraceBuffer);
 					pTraceCli.pushTraceBuffer(lTraceBuffer);
 				}
 				try

@@ -43,7 +43,7 @@ namespace com.lornetro.tracecli
             pRAF.seek(pRAF.length());
             pRAF.write(aPrefix);
             pRAF.write(aLine);
-            pRAF.write(OA);
+            pRAF.write(LF);
          }
          catch (System.Exception e)
          {

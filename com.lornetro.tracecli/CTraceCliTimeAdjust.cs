@@ -157,7 +157,7 @@ namespace com.lornetro.tracecli
          long lTime0, lTime1, lRefTimeMs;
          int lNbloop;
 
-         for (lNbloop = 0; lNbloop < 10; lNbloop++)
+         for (lNbloop = 0; lNbloop < CTraceCli.NB_ASK_TIME_REF; lNbloop++)
          {
             // Now
             lTime0 = new java.util.Date().getTime();

@@ -9,8 +9,8 @@ namespace com.lornetro.tracecli
       private java.io.RandomAccessFile pRAF = null;
       private bool pTraceFileOn = false;
 
-      private readonly sbyte OA = 0x0A;
-      private readonly sbyte OD = 0x0D;
+      private readonly sbyte LF = 0x0A;
+      private readonly sbyte CR = 0x0D;
 
       private const string FILE_NAME_PREFIX = "TRACECLI";
       private const string FILE_NAME_SUFFIX = ".txt";
