@@ -248,13 +248,13 @@ public CTraceCli(string aClientName, bool aTraceOn, string aDefaultHost, int aDe
 {
 	// Every field is reset before setTraceOn and setDefaultConn run, because setDefaultConn reads
 	// hasConnOpened and so needs pConns built first.
-	pInstanceId = (string) null;
+	pInstanceId = null;
 	pTraceOn = false;
 	pHasDefaultConn = false;
-	pDefaultHost = (string) null;
+	pDefaultHost = null;
 	pDefaultPort = 0;
-	pDefaultCanal = (CTraceCliChanel) null;
-	pTimer = (ITraceTimer) null;
+	pDefaultCanal = null;
+	pTimer = null;
     pModuleFilters = new Hashtable();
     pDefaultLevel = 0;
     pTimerOn = false;
@@ -303,7 +303,7 @@ public virtual string getInstanceId()
 
 public virtual bool hasInstanceId()
 {
-    return (pInstanceId != (string) null);
+    return (pInstanceId != null);
 }
 
 public virtual void setLocalTraceFileOn(bool aTraceFileOn)
@@ -361,7 +361,7 @@ public virtual void setDefaultConn(string aDefaultHost, int aDefaultPort)
 	{
 		// A null host or a port of zero or below clears the flag but leaves the previously stored
 		// host and port in place.
-		pHasDefaultConn = (aDefaultHost != (string) null) && (aDefaultPort > 0);
+		pHasDefaultConn = (aDefaultHost != null) && (aDefaultPort > 0);
 
 		if(pHasDefaultConn)
 		{
@@ -391,15 +391,15 @@ public virtual CTraceCliChanel getDefaultChanel()
 
 	// Reached also when a default channel exists but no connection is open; the local trace is
 	// written only when there is no channel at all.
-	if(pDefaultCanal == (CTraceCliChanel) null)
+	if(pDefaultCanal == null)
 		pTraceLocal.trace(this, ITracer.LEVEL_DEBUG, ".addTextInChanel: no default canal !");
 
-	return (CTraceCliChanel) null;
+	return null;
 }
 
 public virtual bool hasDefaultChanel()
 {
-    return (hasConnOpened() && pDefaultCanal != (CTraceCliChanel) null);
+    return (hasConnOpened() && pDefaultCanal != null);
 }
 
 public virtual ITracer getDefaultTracer()
@@ -428,14 +428,14 @@ public virtual string getInfo(int aInfoId)
 
 	// Unknown ids give null rather than an exception; getInfos keeps that null in the matching
 	// slot.
-	return (string) null;
+	return null;
 }
 
 public virtual string[] getInfos(int[] aInfoIds)
 {
 	int wNbInfos = 0;
 	// A null id array yields an empty result, not null.
-	if(aInfoIds != (int[]) null)
+	if(aInfoIds != null)
 		wNbInfos = aInfoIds.Length;
 
 	string[] wInfos = new string[wNbInfos];
@@ -454,7 +454,7 @@ public virtual int getLevel()
 {
     // With no connection the stored default level is returned even if the default channel has its
     // own level.
-    if (hasConnOpened() && pDefaultCanal != (CTraceCliChanel) null)
+    if (hasConnOpened() && pDefaultCanal != null)
         return pDefaultCanal.getLevel();
     else
         return pDefaultLevel;
@@ -731,7 +731,7 @@ public virtual CTraceCliChanel newChanel(bool aCanalOpen, string aCanalName, int
 	//
 	// Recherche du canal
 	//
-	CTraceCliChanel wCanal = (CTraceCliChanel) null;
+	CTraceCliChanel wCanal = null;
 	// With tracing off a new channel is never opened, whatever the caller asked.
 	if(!isTraceOn())
 		aCanalOpen = false;
@@ -739,7 +739,7 @@ public virtual CTraceCliChanel newChanel(bool aCanalOpen, string aCanalName, int
 	wCanal = (CTraceCliChanel) pChanels.get(aCanalName);
 	// An existing channel only gets its level changed; its open state and the default channel stay
 	// as they were.
-	if(wCanal != (CTraceCliChanel) null)
+	if(wCanal != null)
 		wCanal.setLevel(aLevel);
 	else
 	{
@@ -753,7 +753,7 @@ public virtual CTraceCliChanel newChanel(bool aCanalOpen, string aCanalName, int
 		pChanels.put(aCanalName, wCanal);
 
 		// le default canal pointe le premier canal  
-		if(pDefaultCanal == (CTraceCliChanel) null)
+		if(pDefaultCanal == null)
 			pDefaultCanal = wCanal;
 
 		if(aCanalOpen)
@@ -812,7 +812,7 @@ public virtual void destroyChanel(string aCanalName)
 // Détruit un canal ouvert ou fermé
 public virtual void destroyChanel(CTraceCliChanel aCanal)
 {
-	if(aCanal != (CTraceCliChanel) null)
+	if(aCanal != null)
 	{
 		aCanal.closeCanal();
 		pChanels.remove(aCanal.getCanalName());
@@ -821,12 +821,12 @@ public virtual void destroyChanel(CTraceCliChanel aCanal)
 		// Si le canal était l'objet du défaut, recherche un nouveau canal par défaut
 		// null if no canal in the pool
 		//
-		if(pDefaultCanal == (CTraceCliChanel) null
+		if(pDefaultCanal == null
 			||!pChanels.contains(pDefaultCanal))
 		{
 			// The replacement is whichever channel the hashtable enumerates first, which is not
 			// the oldest one.
-			pDefaultCanal = (CTraceCliChanel) null;
+			pDefaultCanal = null;
 			if(pChanels.size() > 0)
 				pDefaultCanal = (CTraceCliChanel) pChanels.elements().nextElement();
 		}
@@ -990,7 +990,7 @@ public virtual void trace(object aObj, string aS, Throwable e)
 	// Every default-channel trace is dropped silently when no connection is open, since
 	// getDefaultChanel then returns null.
 	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    wDefaultCanal.trace(aObj, aS, e);
 }
 
@@ -1003,7 +1003,7 @@ public virtual void trace(object aObj, string aS, Throwable e)
 public virtual void trace(object aObj, StringBuffer aSB, Throwable e)
 {
 	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    wDefaultCanal.trace(aObj, aSB.ToString(), e);
 }
 
@@ -1016,7 +1016,7 @@ public virtual void trace(object aObj, StringBuffer aSB, Throwable e)
 public virtual void trace(object aObj, CTraceBuffer aTB, Throwable e)
 {
 	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    wDefaultCanal.trace(aObj, aTB.ToString(), e);
 }
 
@@ -1027,7 +1027,7 @@ public virtual void trace(object aObj, CTraceBuffer aTB, Throwable e)
 public virtual void trace(string aS)
 {
 	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    wDefaultCanal.trace(aS);
 }
 
@@ -1038,7 +1038,7 @@ public virtual void trace(string aS)
 public virtual void trace(StringBuffer aSB)
 {
 	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    wDefaultCanal.trace(aSB);
 }
 
@@ -1051,7 +1051,7 @@ public virtual void trace(StringBuffer aSB)
 public virtual void trace(object aObj, string aS)
 {
 	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    wDefaultCanal.trace(aObj, aS);
 }
 
@@ -1063,7 +1063,7 @@ public virtual void trace(object aObj, string aS)
 public virtual void trace(object aObj, StringBuffer aSB)
 {
 	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    wDefaultCanal.trace(aObj, aSB.ToString());
 }
 
@@ -1080,7 +1080,7 @@ public virtual void trace(object aObj, StringBuffer aSB)
 public virtual void trace(object aObj, int aLevel, string aS)
 {
  	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    pDefaultCanal.trace(aObj, aLevel, aS);
 }
 
@@ -1093,7 +1093,7 @@ public virtual void trace(object aObj, int aLevel, string aS)
 public virtual void trace(object aObj, int aLevel, StringBuffer aSB)
 {
  	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    pDefaultCanal.trace(aObj, aLevel, aSB);
 }
 
@@ -1106,7 +1106,7 @@ public virtual void trace(object aObj, int aLevel, StringBuffer aSB)
 public virtual void trace(object aObj, int aLevel, CTraceBuffer aST)
 {
  	CTraceCliChanel wDefaultCanal = getDefaultChanel();
-	if(wDefaultCanal != (CTraceCliChanel) null)
+	if(wDefaultCanal != null)
 	    pDefaultCanal.trace(aObj, aLevel, aST);
 }
 
@@ -1120,7 +1120,7 @@ public virtual bool traceLevelFilter(int aLevel)
 {
     // With no connection this returns false, so callers skip building messages that could not be
     // sent.
-    if (hasConnOpened() && pDefaultCanal != (CTraceCliChanel) null)
+    if (hasConnOpened() && pDefaultCanal != null)
         return (pDefaultCanal.levelFilter(aLevel));
     else
         return false;
@@ -1136,7 +1136,7 @@ public virtual bool traceModuleFilter(string aModuleName)
 	Boolean wObj = (Boolean) pModuleFilters.get(aModuleName);
 	// A module absent from the table is not filtered; only an explicit true withholds it, and the
 	// result is then false.
-	return ((wObj == (Boolean) null) || (wObj.booleanValue() == false));
+	return ((wObj == null) || (wObj.booleanValue() == false));
 }
 
 /// <summary>
